@@ -12,7 +12,8 @@ namespace TorbeNex.Clases
         Error = 3,
         FileSent = 4,
         FileRecived = 5,
-        ServerError = 6
+        ServerError = 6,
+        Danger = 7
     }
 
     public enum AppName

@@ -3,6 +3,7 @@ using EvriRia.Clases.Data;
 using TorbeNex.GarvelixWS;
 
 using TorbeNex.Clases;
+using DB = TorbeNex.Clases.DB;
 using System.IO;
 using System.Reflection;
 
@@ -61,13 +62,13 @@ namespace EvriRia.Clases
             if (RC.ArchivoCaaaremNombre != null)
             {
                 Boolean grabado = CrearArchivo(RC.ArchivoCaaaremNombre, ruta, StringEncoder.Base64Decode(RC.ArchivoContenido));
-                if (!grabado) Notifications.Add(NotificationType.Warning, "No se pudo escribir el archivo de respuesta " + RC.ArchivoCaaaremNombre + " en la ruta " + ruta);
+                if (!grabado) Notifications.Add(NotificationType.Alert, "No se pudo escribir el archivo de respuesta " + RC.ArchivoCaaaremNombre + " en la ruta " + ruta);
                 else
                 {
                     string msg = "Se obtuvo respuesta de archivo " + tmpArchivo.Nombre_archivo + " en la ruta " + ruta + @"\" + RC.ArchivoCaaaremNombre;
                     // Announces only the first association reply, so later polls that return the
                     // same file stay silent.
-                    if(String.IsNullOrEmpty(tmpArchivo.Respuesta_CAAAREM)) Notifications.Add(NotificationType.Success, msg);
+                    if(String.IsNullOrEmpty(tmpArchivo.Respuesta_CAAAREM)) Notifications.Add(NotificationType.FileRecived, msg);
                     UpdateRespuestas(tmpArchivo, RC, RA);
                 }
             }
@@ -75,13 +76,13 @@ namespace EvriRia.Clases
             if (RA.ArchivoNombre != null)
             {
                 Boolean grabado = CrearArchivo(RA.ArchivoNombre, ruta, StringEncoder.Base64Decode(RA.ArchivoContenido));
-                if (!grabado) Notifications.Add(NotificationType.Warning, "No se pudo escribir el archivo de respuesta " + RA.ArchivoNombre + " en la ruta " + ruta);
+                if (!grabado) Notifications.Add(NotificationType.Alert, "No se pudo escribir el archivo de respuesta " + RA.ArchivoNombre + " en la ruta " + ruta);
                 else 
                 {
                     string justificada = (RA.Justificado == "1") ? " justificado " : "";
                     string msg = "Se obtuvo respuesta de archivo " + justificada + tmpArchivo.Nombre_archivo + " en la ruta " + ruta + @"\" + RA.ArchivoNombre;
                     // A justified customs reply is announced even when one was already stored.
-                    if (String.IsNullOrEmpty(tmpArchivo.Respuesta_Aduanas) || RA.Justificado == "1") Notifications.Add(NotificationType.Success, msg);
+                    if (String.IsNullOrEmpty(tmpArchivo.Respuesta_Aduanas) || RA.Justificado == "1") Notifications.Add(NotificationType.FileRecived, msg);
                     UpdateRespuestas(tmpArchivo, RC, RA);
                 }
             }

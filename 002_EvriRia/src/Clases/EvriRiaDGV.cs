@@ -255,7 +255,7 @@ namespace EvriRia.Clases
             Mail mail = new Mail();
             mail.To = "soporte@garvelix.net";
             mail.Subject = "EvriRia - Problemas con respuesta de archivo " + row.Nombre_archivo;
-            mail.SmtpClient = "203.0.113.10";
+            mail.SmtpClient = AppConfig.ServidorSMTP;
             mail.Body += "<p><b>Nombre de archivo : </b>" + row.Nombre_archivo +
                          "</br><b>Fecha / Hora de transmisión : </b>" + row.Fecha_transmitido +
                          "</br><b>Sistema de captura de pedimentos : </b>" + AppConfig.SisTrafico +

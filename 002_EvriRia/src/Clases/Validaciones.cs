@@ -163,7 +163,7 @@ namespace EvriRia.Clases
                     return false;
                 else
                 {
-                    Boolean Transmision = tipoTransmision == TipoTransmision.Transmision;
+                    Boolean Transmision = tipoTransmision == TipoTransmision.Automatico;
                     // The search starts at the last three characters, so it only matches a
                     // Julian-day suffix near the end of the name. A name shorter than 3 characters
                     // makes the start index negative and throws.

@@ -51,7 +51,7 @@ namespace EvriRia.Clases
                 object[] param = (object[])e.Argument;
                 // A wrong argument count is only reported; the casts below still run and throw if
                 // the array holds fewer than three items.
-                if(param.Length != 3) Notifications.Add(NotificationType.ERROR, "Función bwTareas.OnDoWork() - Argumentos e.Argument.Length = " + param.Length);
+                if(param.Length != 3) Notifications.Add(NotificationType.Error, "Función bwTareas.OnDoWork() - Argumentos e.Argument.Length = " + param.Length);
                 Tarea tarea = (Tarea)param[0];
                 this.tipoTransmision = (TipoTransmision)param[1];
                 System.Diagnostics.Stopwatch stopWatch = new System.Diagnostics.Stopwatch();
@@ -96,7 +96,7 @@ namespace EvriRia.Clases
             List<Data.Ruta> listaRutas = TablaRutas.getRutasActivas();
             if(listaRutas.Count == 0)
             {
-                Notifications.Add(NotificationType.WARNING, "No hay rutas configuradas, por favor proporcione almenos 1 ruta para leer archivos");
+                Notifications.Add(NotificationType.Alert, "No hay rutas configuradas, por favor proporcione almenos 1 ruta para leer archivos");
                 // An empty list here, unlike the null above, means settings are present but no
                 // active route exists.
                 return tmpListaArchivos;
@@ -149,7 +149,7 @@ namespace EvriRia.Clases
                             if (Validaciones.ValidoParaTransmitir(newArchivo, this.tipoTransmision))
                             {
                                 tmpListaArchivos.Add(newArchivo);
-                                if (WebServiceConfig.IDRA == "CT01" && WebServiceConfig.Usuario == "usuario_prueba") Notifications.Add(NotificationType.ERROR, "Se agregó el archivo: " + newArchivo.Nombre_archivo);
+                                if (WebServiceConfig.IDRA == "CT01" && WebServiceConfig.Usuario == "usuario_prueba") Notifications.Add(NotificationType.Error, "Se agregó el archivo: " + newArchivo.Nombre_archivo);
                             }
                         }
                     }
@@ -167,7 +167,7 @@ namespace EvriRia.Clases
                 // Logs the innermost exception, since the outer wrappers rarely carry the real
                 // cause.
                 Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), ex.ToString());
-                Notifications.Add(NotificationType.WARNING, "Ocurrió un error al tratar de leer los archivos." + ex.Message);
+                Notifications.Add(NotificationType.Alert, "Ocurrió un error al tratar de leer los archivos." + ex.Message);
             }
             
             return tmpListaArchivos;

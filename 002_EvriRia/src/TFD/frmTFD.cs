@@ -492,7 +492,7 @@ namespace EvriRia.TFD
                                 // needs attention.
                                 string updateQuery = "UPDATE Facturas SET TFD_statusCode = '" + EscaparSQL(f.EstatusUUID) + "', TFD_conIncidencias = true, TFD_statusCodeDesc = '" + CancelStatusCodeToMsg(f.EstatusUUID) + "', TFD_incidencias = '" + EscaparSQL(incidencia) + "' WHERE TFD_UUID = '" + EscaparSQL(f.UUID) + "'";
                                 Conexion.Query(updateQuery);
-                                Notifications.Add(NotificationType.Warning, "UUID: " + f.UUID + " | Mensaje: " + CancelStatusCodeToMsg(f.EstatusUUID));
+                                Notifications.Add(NotificationType.Alert, "UUID: " + f.UUID + " | Mensaje: " + CancelStatusCodeToMsg(f.EstatusUUID));
                             }
 
                         }
@@ -588,7 +588,7 @@ namespace EvriRia.TFD
             }
             catch (Exception ex)
             {
-                Notifications.Add(NotificationType.Warning, ex.Message);
+                Notifications.Add(NotificationType.Alert, ex.Message);
             }
         }
 
@@ -637,7 +637,7 @@ namespace EvriRia.TFD
             }
                 catch (Exception ex)
             {
-                Notifications.Add(NotificationType.Warning, ex.Message);               
+                Notifications.Add(NotificationType.Alert, ex.Message);               
             }
             settings.ValidationType = ValidationType.Schema;
             // ReportValidationWarnings sends warnings to the same handler, so a warning alone also

@@ -1,4 +1,5 @@
 namespace EvriRia.quavelia {
+    using TorbeNex.GarvelixWS;
     using System.Web.Services;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;

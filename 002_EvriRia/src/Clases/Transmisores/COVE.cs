@@ -27,7 +27,7 @@ namespace EvriRia.Clases.Transmisores
             // any service call.
             if (string.IsNullOrEmpty(contenidoArchivoBase64))
             {
-                TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ERROR, "El archivo " + tmpArchivo.Ruta.RutaOut + "\\" + tmpArchivo.Nombre_archivo + " no existe o no se pudo leer su contenido");
+                TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.Error, "El archivo " + tmpArchivo.Ruta.RutaOut + "\\" + tmpArchivo.Nombre_archivo + " no existe o no se pudo leer su contenido");
                 return;
             }
 
@@ -50,7 +50,7 @@ namespace EvriRia.Clases.Transmisores
                     while (ex2.InnerException != null) ex2 = ex2.InnerException;
 
                     TorbeNex.Clases.Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), ex2.ToString(), "");
-                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ADUANA, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex2.Message);
+                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ServerError, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex2.Message);
                 }
 
                 // These are set before the response is checked, so they are set even when the call
@@ -65,13 +65,13 @@ namespace EvriRia.Clases.Transmisores
                 {
                     case "9600":
                         tmpArchivos.xml(TorbeNex.Clases.XML.CrearXML(tmpArchivo, "insert"));
-                        TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.INFORMATION, tmpArchivo.Nombre_archivo + " : Ha sido ingresado");
+                        TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.FileSent, tmpArchivo.Nombre_archivo + " : Ha sido ingresado");
                         break;
                     case "9601":
-                        TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ERROR, tmpArchivo.Nombre_archivo + " : Pedimento no encontrado");
+                        TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.Error, tmpArchivo.Nombre_archivo + " : Pedimento no encontrado");
                         break;
                     case "9602":
-                        TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ERROR, tmpArchivo.Nombre_archivo + " : Archivo inválido");
+                        TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.Error, tmpArchivo.Nombre_archivo + " : Archivo inválido");
                         break;
                 }
             }
@@ -92,7 +92,7 @@ namespace EvriRia.Clases.Transmisores
                     File.WriteAllLines(carpetaSalida + "\\" + archivoErr, erroresXML_COVE);
 
                     //Mandamos msj y regresamos
-                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ERROR, tmpArchivo.Nombre_archivo + " : XML MAL FORMADO, consulte el archivo de respuesta para más información");
+                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.Error, tmpArchivo.Nombre_archivo + " : XML MAL FORMADO, consulte el archivo de respuesta para más información");
                     // Files that fail validation are never sent to the service.
                     return;
                 }
@@ -111,7 +111,7 @@ namespace EvriRia.Clases.Transmisores
                     while (ex2.InnerException != null) ex2 = ex2.InnerException;
 
                     TorbeNex.Clases.Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), ex2.ToString(), "");
-                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ADUANA, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex2.Message);
+                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ServerError, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex2.Message);
                 }
 
                 // The service's answer counts as accepted when it contains operacion anywhere.
@@ -124,15 +124,15 @@ namespace EvriRia.Clases.Transmisores
 
                     tmpArchivos.xml(TorbeNex.Clases.XML.CrearXML(tmpArchivo, "insert"));
 
-                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.INFORMATION, tmpArchivo.Nombre_archivo + " : Ha sido ingresado");
+                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.FileSent, tmpArchivo.Nombre_archivo + " : Ha sido ingresado");
                 }
                 else if (response == "XML MAL GENERADO")
                 {
-                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ERROR, "El archivo " + tmpArchivo.Nombre_archivo + " está mal formado, favor de verificarlo.");
+                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.Error, "El archivo " + tmpArchivo.Nombre_archivo + " está mal formado, favor de verificarlo.");
                 }
                 else
                 {
-                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ERROR, "Ocurrió un error al enviar el archivo '" + tmpArchivo.Nombre_archivo + "'");
+                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.Error, "Ocurrió un error al enviar el archivo '" + tmpArchivo.Nombre_archivo + "'");
                     TorbeNex.Clases.Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), "Respuesta: " + response, "");
                 }
             }
@@ -176,7 +176,7 @@ namespace EvriRia.Clases.Transmisores
             }
             catch (Exception ex)
             {
-                TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ERROR, ex.Message);
+                TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.Error, ex.Message);
             }
 
 

@@ -28,7 +28,7 @@ namespace EvriRia.Clases.Transmisores
             // An unreadable or empty file is reported and skipped, so it is never logged as sent.
             if (string.IsNullOrEmpty(Contenido))
             {
-                Notifications.Add(NotificationType.ERROR, "El archivo " + tmpArchivo.Ruta.RutaOut + "\\" + tmpArchivo.Nombre_archivo + " no existe o no se pudo leer su contenido");
+                Notifications.Add(NotificationType.Error, "El archivo " + tmpArchivo.Ruta.RutaOut + "\\" + tmpArchivo.Nombre_archivo + " no existe o no se pudo leer su contenido");
                 return;
             }
 
@@ -45,7 +45,7 @@ namespace EvriRia.Clases.Transmisores
                         for (; ex.InnerException != null; ex = ex.InnerException) { }
 
                         Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), ex.ToString(), "");
-                        Notifications.Add(NotificationType.WARNING, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex.Message);
+                        Notifications.Add(NotificationType.Alert, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex.Message);
                     }
             
                     break;
@@ -61,7 +61,7 @@ namespace EvriRia.Clases.Transmisores
                         for (; ex.InnerException != null; ex = ex.InnerException) { }
 
                         Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), ex.ToString(), "");
-                        Notifications.Add(NotificationType.WARNING, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex.Message);
+                        Notifications.Add(NotificationType.Alert, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex.Message);
                     }
 
                     break;
@@ -77,7 +77,7 @@ namespace EvriRia.Clases.Transmisores
                         for (; ex.InnerException != null; ex = ex.InnerException) { }
 
                         Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), ex.ToString(), "");
-                        Notifications.Add(NotificationType.WARNING, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex.Message);
+                        Notifications.Add(NotificationType.Alert, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex.Message);
                     }
 
                     break;
@@ -103,7 +103,7 @@ namespace EvriRia.Clases.Transmisores
                 // with no extension would make Replace throw on the empty string.
                 string NombreArchivo = tmpArchivo.Nombre_archivo.Replace(Path.GetExtension(tmpArchivo.Nombre_archivo), ".err");
                 File.WriteAllLines(path + "\\" + NombreArchivo, new String[] { respuesta });
-                Notifications.Add(NotificationType.IMPORTANT, tmpArchivo.Nombre_archivo + " : Ha sido enviado");
+                Notifications.Add(NotificationType.FileSent, tmpArchivo.Nombre_archivo + " : Ha sido enviado");
             }
         }
     }

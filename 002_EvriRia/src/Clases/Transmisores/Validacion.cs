@@ -35,7 +35,7 @@ namespace EvriRia.Clases.Transmisores
 
             if (string.IsNullOrEmpty(base64))
             {
-                Notifications.Add(NotificationType.Warning, "El archivo " + tmpArchivo.Ruta.RutaOut + @"\" + tmpArchivo.Nombre_archivo + " no existe o no se pudo leer su contenido");
+                Notifications.Add(NotificationType.Alert, "El archivo " + tmpArchivo.Ruta.RutaOut + @"\" + tmpArchivo.Nombre_archivo + " no existe o no se pudo leer su contenido");
                 return;
             }
 
@@ -66,7 +66,7 @@ namespace EvriRia.Clases.Transmisores
                 }
                 Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), ex.ToString(), "");
 
-                Notifications.Add(NotificationType.Critical, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex.Message);
+                Notifications.Add(NotificationType.ServerError, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex.Message);
             }
 
             string Conexion = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DBInfo.EvriRia.Path + ";Jet OLEDB:Database Password = " + DBInfo.EvriRia.Password;
@@ -83,22 +83,22 @@ namespace EvriRia.Clases.Transmisores
                 case "901":
                     tmpArchivo.Finalizado = true;
                     archivos.xml(XML.CrearXML(tmpArchivo, "insert"));
-                    Notifications.Add(NotificationType.Warning, "El archivo '" + tmpArchivo.Nombre_archivo + "' ya ha sido enviado previamente el día en curso");
+                    Notifications.Add(NotificationType.Alert, "El archivo '" + tmpArchivo.Nombre_archivo + "' ya ha sido enviado previamente el día en curso");
                     return;
                 case "902":
                     tmpArchivo.Finalizado = true;
                     archivos.xml(XML.CrearXML(tmpArchivo, "insert"));
-                    Notifications.Add(NotificationType.Warning, "El archivo '" + tmpArchivo.Nombre_archivo + "' contiene una patente que no esta dada de alta para el usuario en sesión");
+                    Notifications.Add(NotificationType.Alert, "El archivo '" + tmpArchivo.Nombre_archivo + "' contiene una patente que no esta dada de alta para el usuario en sesión");
                     return;
                 case "903":
                     tmpArchivo.Finalizado = true;
                     archivos.xml(XML.CrearXML(tmpArchivo, "insert"));
-                    Notifications.Add(NotificationType.Warning, "La extensión del archivo '" + tmpArchivo.Nombre_archivo + "' no es del día juliano en curso");
+                    Notifications.Add(NotificationType.Alert, "La extensión del archivo '" + tmpArchivo.Nombre_archivo + "' no es del día juliano en curso");
                     return;
                 case "904":
                     tmpArchivo.Finalizado = true;
                     archivos.xml(XML.CrearXML(tmpArchivo, "insert"));
-                    Notifications.Add(NotificationType.Warning, "Validación suspendida");
+                    Notifications.Add(NotificationType.Alert, "Validación suspendida");
                     return;
             }
 
@@ -123,7 +123,7 @@ namespace EvriRia.Clases.Transmisores
             {
                 archivos.xml(XML.CrearXML(tmpArchivo, "insert"));
 
-                Notifications.Add(NotificationType.Notice, "El archivo '" + tmpArchivo.Nombre_archivo + "' ha sido enviado");
+                Notifications.Add(NotificationType.FileSent, "El archivo '" + tmpArchivo.Nombre_archivo + "' ha sido enviado");
             }
         }
 

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace EvriRia
+{
+    public partial class frmPrincipal : Form
+    {
+        public frmPrincipal()
+        {
+        }
+    }
+}
