@@ -10,7 +10,7 @@
         <xsl:value-of select="normalize-space()"/>
         <xsl:text>|</xsl:text>
       </xsl:for-each>
-      <xsl:text>&#10;</xsl:text>
+      <xsl:value-of select="'&#10;'"/>
     </xsl:for-each>
   </xsl:template>
 </xsl:stylesheet>
