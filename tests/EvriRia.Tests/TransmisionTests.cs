@@ -209,6 +209,7 @@ namespace EvriRia.Tests
 
             WebServiceConfig.ServicioURL = "http://127.0.0.1:8099/gateway.php?token=";
             Assert.Equal("False", Correr(Tarea.WebServiceStatus, TipoTransmision.Manual)[2]);
+            Servidor.Usar();
         }
 
         [Fact]

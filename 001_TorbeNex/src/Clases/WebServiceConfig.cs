@@ -197,9 +197,10 @@ namespace TorbeNex.Clases
 
         private static void Save()
         {
-            // Modified mode writes only changed properties. RefreshSection drops the cached
-            // appSettings section so ConfigurationManager reads it again on next access.
-            Config.Save(ConfigurationSaveMode.Modified);
+            // Full writes every key: under Mono, Modified with nothing changed (as in the static
+            // constructor on every start after the first) writes an empty file. RefreshSection drops
+            // the cached appSettings section so ConfigurationManager reads it again on next access.
+            Config.Save(ConfigurationSaveMode.Full);
             ConfigurationManager.RefreshSection("appSettings");
         }
     }
