@@ -76,6 +76,10 @@ namespace EvriRia
             this.lblTFD_RFCSolicitante = new System.Windows.Forms.Label();
             this.TFD_RFCSolicitante = new System.Windows.Forms.TextBox();
             this.TFD_UpdateFile = new System.Windows.Forms.CheckBox();
+            this.lblTFD_URLTimbrado = new System.Windows.Forms.Label();
+            this.TFD_URLTimbrado = new System.Windows.Forms.TextBox();
+            this.lblTFD_URLCancelacion = new System.Windows.Forms.Label();
+            this.TFD_URLCancelacion = new System.Windows.Forms.TextBox();
             this.tpTFD = new System.Windows.Forms.TabPage();
             this.tcConfiguracion = new System.Windows.Forms.TabControl();
             this.btnGuardar = new System.Windows.Forms.Button();
@@ -605,6 +609,36 @@ namespace EvriRia
             this.TFD_UpdateFile.Tag = "AppConfig";
             this.TFD_UpdateFile.Text = "Escribir el timbre sobre el archivo original";
             // 
+            // lblTFD_URLTimbrado
+            // 
+            this.lblTFD_URLTimbrado.AutoSize = true;
+            this.lblTFD_URLTimbrado.Location = new System.Drawing.Point(20, 200);
+            this.lblTFD_URLTimbrado.Name = "lblTFD_URLTimbrado";
+            this.lblTFD_URLTimbrado.Text = "Servicio de timbrado";
+            // 
+            // TFD_URLTimbrado
+            // 
+            this.TFD_URLTimbrado.Location = new System.Drawing.Point(180, 197);
+            this.TFD_URLTimbrado.Name = "TFD_URLTimbrado";
+            this.TFD_URLTimbrado.Size = new System.Drawing.Size(360, 20);
+            this.TFD_URLTimbrado.TabIndex = 7;
+            this.TFD_URLTimbrado.Tag = "AppConfig";
+            // 
+            // lblTFD_URLCancelacion
+            // 
+            this.lblTFD_URLCancelacion.AutoSize = true;
+            this.lblTFD_URLCancelacion.Location = new System.Drawing.Point(20, 226);
+            this.lblTFD_URLCancelacion.Name = "lblTFD_URLCancelacion";
+            this.lblTFD_URLCancelacion.Text = "Servicio de cancelación";
+            // 
+            // TFD_URLCancelacion
+            // 
+            this.TFD_URLCancelacion.Location = new System.Drawing.Point(180, 223);
+            this.TFD_URLCancelacion.Name = "TFD_URLCancelacion";
+            this.TFD_URLCancelacion.Size = new System.Drawing.Size(360, 20);
+            this.TFD_URLCancelacion.TabIndex = 8;
+            this.TFD_URLCancelacion.Tag = "AppConfig";
+            // 
             // tpTFD
             // 
             this.tpTFD.Controls.Add(this.lblTFDOut);
@@ -620,6 +654,10 @@ namespace EvriRia
             this.tpTFD.Controls.Add(this.lblTFD_RFCSolicitante);
             this.tpTFD.Controls.Add(this.TFD_RFCSolicitante);
             this.tpTFD.Controls.Add(this.TFD_UpdateFile);
+            this.tpTFD.Controls.Add(this.lblTFD_URLTimbrado);
+            this.tpTFD.Controls.Add(this.TFD_URLTimbrado);
+            this.tpTFD.Controls.Add(this.lblTFD_URLCancelacion);
+            this.tpTFD.Controls.Add(this.TFD_URLCancelacion);
             this.tpTFD.Name = "tpTFD";
             this.tpTFD.Padding = new System.Windows.Forms.Padding(3);
             this.tpTFD.Text = "TFD";
@@ -744,6 +782,10 @@ namespace EvriRia
         private System.Windows.Forms.Label lblTFD_RFCSolicitante;
         private System.Windows.Forms.TextBox TFD_RFCSolicitante;
         private System.Windows.Forms.CheckBox TFD_UpdateFile;
+        private System.Windows.Forms.Label lblTFD_URLTimbrado;
+        private System.Windows.Forms.TextBox TFD_URLTimbrado;
+        private System.Windows.Forms.Label lblTFD_URLCancelacion;
+        private System.Windows.Forms.TextBox TFD_URLCancelacion;
         private System.Windows.Forms.TabPage tpTFD;
         private System.Windows.Forms.TabControl tcConfiguracion;
         private System.Windows.Forms.Button btnGuardar;

@@ -16,6 +16,7 @@ namespace Servicios
         private readonly TcpListener escucha;
 
         public Gateway Gateway = new Gateway();
+        public Finkok Finkok = new Finkok();
 
         public ServidorHttp(int Puerto)
         {
@@ -51,6 +52,10 @@ namespace Servicios
         {
             Tipo = "text/xml; charset=utf-8";
             if (Url.AbsolutePath.EndsWith("gateway.php")) return Gateway.Atender(Cuerpo);
+            if (Url.AbsolutePath.StartsWith("/servicios/soap/")) return Finkok.Atender(Cuerpo);
+            if (Url.Host == "www.sat.gob.mx" && Url.AbsolutePath == "/sitio_internet/cfd/3/cfdv32.xsd")
+                using (StreamReader esquema = new StreamReader(GetType().Assembly.GetManifestResourceStream("Servicios.cfdv32.xsd")))
+                    return esquema.ReadToEnd();
             return null;
         }
 

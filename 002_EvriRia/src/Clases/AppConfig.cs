@@ -63,6 +63,11 @@ namespace EvriRia.Clases
         /// El XML timbrado se escribe sobre el archivo original en vez de una copia tfd_
         /// </summary>
         public static bool TFD_UpdateFile { get { return LeerBool("TFD_UpdateFile"); } set { Escribir("TFD_UpdateFile", value.ToString()); } }
+        /// <summary>
+        /// Direcciones de los servicios de timbrado y cancelación de Finkok
+        /// </summary>
+        public static string TFD_URLTimbrado { get { return Leer("TFD_URLTimbrado", "https://facturacion.finkok.com/servicios/soap/stamp.wsdl"); } set { Escribir("TFD_URLTimbrado", value); } }
+        public static string TFD_URLCancelacion { get { return Leer("TFD_URLCancelacion", "https://facturacion.finkok.com/servicios/soap/cancel.wsdl"); } set { Escribir("TFD_URLCancelacion", value); } }
 
         #endregion
 

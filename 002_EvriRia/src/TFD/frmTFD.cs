@@ -188,8 +188,8 @@ namespace EvriRia.TFD
             else
             {
                 Contraseña = "<FINKOK_PASSWORD>";
-                ServicioStamp.Url = ("https://facturacion.finkok.com/servicios/soap/stamp.wsdl");
-                ServicioCancel.Url = ("https://facturacion.finkok.com/servicios/soap/cancel.wsdl");
+                ServicioStamp.Url = (AppConfig.TFD_URLTimbrado);
+                ServicioCancel.Url = (AppConfig.TFD_URLCancelacion);
             }
         }
 
