@@ -52,6 +52,18 @@ namespace EvriRia.Tests
             Notifications.AddNotification -= Avisar;
         }
 
+        /// <summary>
+        /// frmTFD no deja de oír las notificaciones al cerrarse (el programa la oculta y la reusa):
+        /// aquí se le quita el manejador al terminar.
+        /// </summary>
+        private static frmTFD Abrir()
+        {
+            frmTFD tfd = new frmTFD();
+            tfd.Disposed += (s, e) => Notifications.AddNotification -= (EventHandler<NotificationEventArgs>)Delegate.CreateDelegate(typeof(EventHandler<NotificationEventArgs>), tfd, "Notifications_AddNotification_TFD");
+            tfd.Show();
+            return tfd;
+        }
+
         private void Avisar(object sender, NotificationEventArgs e)
         {
             lock (avisos) avisos.Add(e);
@@ -107,9 +119,8 @@ namespace EvriRia.Tests
             Escribir("f1.xml");
             Escribir("f2.xml", "");
             Escribir("f3.xml", complemento: "<cfdi:Complemento><tfd:TimbreFiscalDigital xmlns:tfd=\"http://www.sat.gob.mx/TimbreFiscalDigital\" UUID=\"X\"/></cfdi:Complemento>");
-            using (frmTFD tfd = new frmTFD())
+            using (frmTFD tfd = Abrir())
             {
-                tfd.Show();
                 Timbrar(tfd, "f1.xml", "f2.xml", "f3.xml");
                 DataRow f1 = Fila("NombreArchivo = 'f1.xml'");
                 Assert.Equal("000", f1["TFD_statusCode"]);
@@ -124,9 +135,8 @@ namespace EvriRia.Tests
 
             AppConfig.TFD_UpdateFile = true;
             Escribir("f4.xml");
-            using (frmTFD tfd = new frmTFD())
+            using (frmTFD tfd = Abrir())
             {
-                tfd.Show();
                 Timbrar(tfd, "f4.xml");
             }
             Assert.Contains("UUID=\"" + Fila("NombreArchivo = 'f4.xml'")["TFD_UUID"] + "\"", File.ReadAllText(Path.Combine(salida, "f4.xml")));
@@ -137,9 +147,8 @@ namespace EvriRia.Tests
         {
             Escribir("f1.xml");
             Escribir("f2.xml");
-            using (frmTFD tfd = new frmTFD())
+            using (frmTFD tfd = Abrir())
             {
-                tfd.Show();
                 Timbrar(tfd, "f1.xml", "f2.xml");
                 string uuid1 = Fila("NombreArchivo = 'f1.xml'")["TFD_UUID"].ToString();
                 string uuid2 = Fila("NombreArchivo = 'f2.xml'")["TFD_UUID"].ToString();
