@@ -17,6 +17,7 @@ namespace Servicios
 
         public Gateway Gateway = new Gateway();
         public Finkok Finkok = new Finkok();
+        public Twitter Twitter = new Twitter();
 
         public ServidorHttp(int Puerto)
         {
@@ -53,6 +54,7 @@ namespace Servicios
             Tipo = "text/xml; charset=utf-8";
             if (Url.AbsolutePath.EndsWith("gateway.php")) return Gateway.Atender(Cuerpo);
             if (Url.AbsolutePath.StartsWith("/servicios/soap/")) return Finkok.Atender(Cuerpo);
+            if (Url.Host == "twitter.com") return Twitter.Atender(Url, Cuerpo);
             if (Url.Host == "www.sat.gob.mx" && Url.AbsolutePath == "/sitio_internet/cfd/3/cfdv32.xsd")
                 using (StreamReader esquema = new StreamReader(GetType().Assembly.GetManifestResourceStream("Servicios.cfdv32.xsd")))
                     return esquema.ReadToEnd();

@@ -71,7 +71,7 @@ namespace TorbeNex.Clases
         public UpdateChecker()
         {
             UpdateAvailable = false; //Lets asume that there is no update yet.
-            XmlURL = "http://203.0.113.10/NetApps/garvelix.xml"; 
+            XmlURL = WebServiceConfig.URLActualizaciones;
             // Product.AssemblyVersion must parse as a Version with two to four numeric parts, or
             // the constructor throws.
             CurrentVersion = new Version(Product.AssemblyVersion);

@@ -156,6 +156,24 @@ namespace TorbeNex.Clases
             }
         }
 
+        /// <summary>
+        /// Address of the update manifest that UpdateChecker reads.
+        /// </summary>
+        public static string URLActualizaciones
+        {
+            get
+            {
+                if (Config.AppSettings.Settings["URLActualizaciones"] == null)
+                    Config.AppSettings.Settings.Add("URLActualizaciones", "http://203.0.113.10/NetApps/garvelix.xml");
+                return Config.AppSettings.Settings["URLActualizaciones"].Value;
+            }
+            set
+            {
+                Config.AppSettings.Settings["URLActualizaciones"].Value = value;
+                Save();
+            }
+        }
+
         #endregion
 
         /// <summary>
@@ -189,6 +207,8 @@ namespace TorbeNex.Clases
                     Config.AppSettings.Settings.Add("PuedoTimbrar", false.ToString());
                 if (Config.AppSettings.Settings["EsAAA"] == null)
                     Config.AppSettings.Settings.Add("EsAAA", false.ToString());
+                if (Config.AppSettings.Settings["URLActualizaciones"] == null)
+                    Config.AppSettings.Settings.Add("URLActualizaciones", "http://203.0.113.10/NetApps/garvelix.xml");
                 // Saves the keys added above. Keys already present keep their values.
                 Save();
             }

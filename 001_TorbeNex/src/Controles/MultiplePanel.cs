@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using TorbeNex.Clases;
 
@@ -51,10 +52,38 @@ namespace TorbeNex.Controles
             Panels.Add(pState);
             Controls.Add(pState);
             pState.Show();
+            ActualizarLista();
         }
 
+        /// <summary>
+        /// Quita el panel que está al frente, de Panels y de Controls.
+        /// </summary>
         private void btnRemovePanel_Click(object sender, EventArgs e)
         {
+            Panel visible = Panels.OrderBy(p => Controls.GetChildIndex(p)).FirstOrDefault();
+            if (visible == null) return;
+            Panels.Remove(visible);
+            Controls.Remove(visible);
+            visible.Dispose();
+            ActualizarLista();
+        }
+
+        /// <summary>
+        /// El panel elegido en la lista pasa al frente.
+        /// </summary>
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (comboBox1.SelectedIndex >= 0) Panels[comboBox1.SelectedIndex].BringToFront();
+        }
+
+        /// <summary>
+        /// La lista de paneles muestra el texto de cada uno, en el orden de Panels.
+        /// </summary>
+        private void ActualizarLista()
+        {
+            comboBox1.Items.Clear();
+            foreach (Panel panel in Panels)
+                comboBox1.Items.Add(panel.Controls[0].Text);
         }
     }
 }
