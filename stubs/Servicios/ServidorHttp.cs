@@ -42,7 +42,7 @@ namespace Servicios
                 TcpClient cliente;
                 try { cliente = escucha.AcceptTcpClient(); }
                 catch { return; }
-                ThreadPool.QueueUserWorkItem(_ => Atender(cliente));
+                new Thread(() => Atender(cliente)) { IsBackground = true }.Start();
             }
         }
 

@@ -33,7 +33,7 @@ namespace Servicios
                 TcpClient cliente;
                 try { cliente = escucha.AcceptTcpClient(); }
                 catch { return; }
-                ThreadPool.QueueUserWorkItem(_ => Atender(cliente));
+                new Thread(() => Atender(cliente)) { IsBackground = true }.Start();
             }
         }
 

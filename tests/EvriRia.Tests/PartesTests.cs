@@ -33,26 +33,29 @@ namespace EvriRia.Tests
         [Fact]
         public void MultiplePanel_AgregarQuitarYElegir()
         {
-            using (Form forma = new Form())
+            HiloUI.Ejecutar(() =>
             {
-                MultiplePanel paneles = new MultiplePanel { Dock = DockStyle.Fill };
-                forma.Controls.Add(paneles);
-                forma.Show();
-                Manejador(paneles, "btnAddPanel_Click");
-                Manejador(paneles, "btnAddPanel_Click");
-                Manejador(paneles, "btnAddPanel_Click");
-                ComboBox lista = (ComboBox)paneles.Controls.Find("comboBox1", true).Single();
-                Assert.Equal(new[] { "Panel 1", "Panel 2", "Panel 3" }, lista.Items.Cast<string>());
+                using (Form forma = new Form())
+                {
+                    MultiplePanel paneles = new MultiplePanel { Dock = DockStyle.Fill };
+                    forma.Controls.Add(paneles);
+                    forma.Show();
+                    Manejador(paneles, "btnAddPanel_Click");
+                    Manejador(paneles, "btnAddPanel_Click");
+                    Manejador(paneles, "btnAddPanel_Click");
+                    ComboBox lista = (ComboBox)paneles.Controls.Find("comboBox1", true).Single();
+                    Assert.Equal(new[] { "Panel 1", "Panel 2", "Panel 3" }, lista.Items.Cast<string>());
 
-                lista.SelectedIndex = 1;
-                Panel segundo = paneles.Panels[1];
-                Assert.Equal(0, paneles.Controls.GetChildIndex(segundo));
+                    lista.SelectedIndex = 1;
+                    Panel segundo = paneles.Panels[1];
+                    Assert.Equal(0, paneles.Controls.GetChildIndex(segundo));
 
-                Manejador(paneles, "btnRemovePanel_Click");
-                Assert.DoesNotContain(segundo, paneles.Panels);
-                Assert.False(paneles.Controls.Contains(segundo));
-                Assert.Equal(new[] { "Panel 1", "Panel 3" }, lista.Items.Cast<string>());
-            }
+                    Manejador(paneles, "btnRemovePanel_Click");
+                    Assert.DoesNotContain(segundo, paneles.Panels);
+                    Assert.False(paneles.Controls.Contains(segundo));
+                    Assert.Equal(new[] { "Panel 1", "Panel 3" }, lista.Items.Cast<string>());
+                }
+            });
         }
 
         private static UpdateChecker Revisar(string manifiesto)

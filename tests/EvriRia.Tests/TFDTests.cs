@@ -116,65 +116,71 @@ namespace EvriRia.Tests
         [Fact]
         public void Timbrar_ValidaTimbraYNoRepite()
         {
-            Escribir("f1.xml");
-            Escribir("f2.xml", "");
-            Escribir("f3.xml", complemento: "<cfdi:Complemento><tfd:TimbreFiscalDigital xmlns:tfd=\"http://www.sat.gob.mx/TimbreFiscalDigital\" UUID=\"X\"/></cfdi:Complemento>");
-            using (frmTFD tfd = Abrir())
+            HiloUI.Ejecutar(() =>
             {
-                Timbrar(tfd, "f1.xml", "f2.xml", "f3.xml");
-                DataRow f1 = Fila("NombreArchivo = 'f1.xml'");
-                Assert.Equal("000", f1["TFD_statusCode"]);
-                Assert.Contains("UUID=\"" + f1["TFD_UUID"] + "\"", File.ReadAllText(Path.Combine(entrada, "tfd_f1.xml")));
-                Assert.Contains("total", File.ReadAllText(Path.Combine(salida, "f2.err")));
-                Assert.Contains(avisos, a => a.Type == NotificationType.Danger && a.Message == "XML ya contiene un nodo TimbreFiscalDigital");
+                Escribir("f1.xml");
+                Escribir("f2.xml", "");
+                Escribir("f3.xml", complemento: "<cfdi:Complemento><tfd:TimbreFiscalDigital xmlns:tfd=\"http://www.sat.gob.mx/TimbreFiscalDigital\" UUID=\"X\"/></cfdi:Complemento>");
+                using (frmTFD tfd = Abrir())
+                {
+                    Timbrar(tfd, "f1.xml", "f2.xml", "f3.xml");
+                    DataRow f1 = Fila("NombreArchivo = 'f1.xml'");
+                    Assert.Equal("000", f1["TFD_statusCode"]);
+                    Assert.Contains("UUID=\"" + f1["TFD_UUID"] + "\"", File.ReadAllText(Path.Combine(entrada, "tfd_f1.xml")));
+                    Assert.Contains("total", File.ReadAllText(Path.Combine(salida, "f2.err")));
+                    Assert.Contains(avisos, a => a.Type == NotificationType.Danger && a.Message == "XML ya contiene un nodo TimbreFiscalDigital");
 
-                Timbrar(tfd, "f1.xml");
-                Assert.Contains(avisos, a => a.Type == NotificationType.Danger && a.Message.EndsWith("f1.xml' ya cuenta con timbre."));
-                Assert.Equal(1, new dbManager(DBInfo.EvriRiaConnectionString).Query("SELECT * FROM Facturas").RecordSet.Rows.Count);
-            }
+                    Timbrar(tfd, "f1.xml");
+                    Assert.Contains(avisos, a => a.Type == NotificationType.Danger && a.Message.EndsWith("f1.xml' ya cuenta con timbre."));
+                    Assert.Equal(1, new dbManager(DBInfo.EvriRiaConnectionString).Query("SELECT * FROM Facturas").RecordSet.Rows.Count);
+                }
 
-            AppConfig.TFD_UpdateFile = true;
-            Escribir("f4.xml");
-            using (frmTFD tfd = Abrir())
-            {
-                Timbrar(tfd, "f4.xml");
-            }
-            Assert.Contains("UUID=\"" + Fila("NombreArchivo = 'f4.xml'")["TFD_UUID"] + "\"", File.ReadAllText(Path.Combine(salida, "f4.xml")));
+                AppConfig.TFD_UpdateFile = true;
+                Escribir("f4.xml");
+                using (frmTFD tfd = Abrir())
+                {
+                    Timbrar(tfd, "f4.xml");
+                }
+                Assert.Contains("UUID=\"" + Fila("NombreArchivo = 'f4.xml'")["TFD_UUID"] + "\"", File.ReadAllText(Path.Combine(salida, "f4.xml")));
+            });
         }
 
         [Fact]
         public void Cancelar_TimbradoDesconocidoYPorAcuse()
         {
-            Escribir("f1.xml");
-            Escribir("f2.xml");
-            using (frmTFD tfd = Abrir())
+            HiloUI.Ejecutar(() =>
             {
-                Timbrar(tfd, "f1.xml", "f2.xml");
-                string uuid1 = Fila("NombreArchivo = 'f1.xml'")["TFD_UUID"].ToString();
-                string uuid2 = Fila("NombreArchivo = 'f2.xml'")["TFD_UUID"].ToString();
+                Escribir("f1.xml");
+                Escribir("f2.xml");
+                using (frmTFD tfd = Abrir())
+                {
+                    Timbrar(tfd, "f1.xml", "f2.xml");
+                    string uuid1 = Fila("NombreArchivo = 'f1.xml'")["TFD_UUID"].ToString();
+                    string uuid2 = Fila("NombreArchivo = 'f2.xml'")["TFD_UUID"].ToString();
 
-                Cancelar(tfd, uuid1);
-                DataRow cancelada = Fila("TFD_UUID = '" + uuid1 + "'");
-                Assert.Equal(true, cancelada["Cancelada"]);
-                Assert.Equal("201", cancelada["TFD_statusCode"]);
-                Assert.Contains("<EstatusUUID>201</EstatusUUID>", cancelada["TFD_Acuse"].ToString());
+                    Cancelar(tfd, uuid1);
+                    DataRow cancelada = Fila("TFD_UUID = '" + uuid1 + "'");
+                    Assert.Equal(true, cancelada["Cancelada"]);
+                    Assert.Equal("201", cancelada["TFD_statusCode"]);
+                    Assert.Contains("<EstatusUUID>201</EstatusUUID>", cancelada["TFD_Acuse"].ToString());
 
-                dbManager conexion = new dbManager(DBInfo.EvriRiaConnectionString);
-                conexion.Query("INSERT INTO Facturas (TFD_UUID, NombreArchivo, TFD_statusCode) VALUES ('UUID-DESCONOCIDO', 'otra.xml', '000')");
-                conexion.Query("UPDATE Facturas SET TFD_statusCode = '501' WHERE TFD_UUID = '" + uuid2 + "'");
-                typeof(frmTFD).GetMethod("getFacturas", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tfd, null);
+                    dbManager conexion = new dbManager(DBInfo.EvriRiaConnectionString);
+                    conexion.Query("INSERT INTO Facturas (TFD_UUID, NombreArchivo, TFD_statusCode) VALUES ('UUID-DESCONOCIDO', 'otra.xml', '000')");
+                    conexion.Query("UPDATE Facturas SET TFD_statusCode = '501' WHERE TFD_UUID = '" + uuid2 + "'");
+                    typeof(frmTFD).GetMethod("getFacturas", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tfd, null);
 
-                Cancelar(tfd, "UUID-DESCONOCIDO");
-                DataRow desconocida = Fila("TFD_UUID = 'UUID-DESCONOCIDO'");
-                Assert.Equal("205", desconocida["TFD_statusCode"]);
-                Assert.Equal(true, desconocida["TFD_conIncidencias"]);
-                Assert.Equal("UUID: UUID-DESCONOCIDO | EstatusUUID: 205", desconocida["TFD_incidencias"]);
+                    Cancelar(tfd, "UUID-DESCONOCIDO");
+                    DataRow desconocida = Fila("TFD_UUID = 'UUID-DESCONOCIDO'");
+                    Assert.Equal("205", desconocida["TFD_statusCode"]);
+                    Assert.Equal(true, desconocida["TFD_conIncidencias"]);
+                    Assert.Equal("UUID: UUID-DESCONOCIDO | EstatusUUID: 205", desconocida["TFD_incidencias"]);
 
-                Cancelar(tfd, uuid2);
-                DataRow porAcuse = Fila("TFD_UUID = '" + uuid2 + "'");
-                Assert.Equal(true, porAcuse["Cancelada"]);
-                Assert.Equal("201", porAcuse["TFD_statusCode"]);
-            }
+                    Cancelar(tfd, uuid2);
+                    DataRow porAcuse = Fila("TFD_UUID = '" + uuid2 + "'");
+                    Assert.Equal(true, porAcuse["Cancelada"]);
+                    Assert.Equal("201", porAcuse["TFD_statusCode"]);
+                }
+            });
         }
     }
 }

@@ -13,6 +13,32 @@ using Xunit;
 namespace EvriRia.Tests
 {
     /// <summary>
+    /// Lo de Windows Forms de las pruebas corre en un solo hilo, como en el programa: bajo Mono,
+    /// lo que vuelve al hilo de la ventana (RunWorkerCompleted, BeginInvoke) va al primer hilo que
+    /// usó Windows Forms.
+    /// </summary>
+    public static class HiloUI
+    {
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> pendientes = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+        static HiloUI()
+        {
+            new System.Threading.Thread(() => { foreach (Action accion in pendientes.GetConsumingEnumerable()) accion(); }) { IsBackground = true }.Start();
+        }
+
+        public static void Ejecutar(Action Accion)
+        {
+            System.Runtime.ExceptionServices.ExceptionDispatchInfo error = null;
+            using (System.Threading.ManualResetEventSlim listo = new System.Threading.ManualResetEventSlim())
+            {
+                pendientes.Add(() => { try { Accion(); } catch (Exception ex) { error = System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex); } listo.Set(); });
+                listo.Wait();
+            }
+            if (error != null) error.Throw();
+        }
+    }
+
+    /// <summary>
     /// Las ventanas del programa, por sus propios manejadores, bajo Xvfb.
     /// </summary>
     public class VentanasTests
@@ -36,70 +62,79 @@ namespace EvriRia.Tests
         [Fact]
         public void Configuracion_GuardaRutaYAjustes()
         {
-            using (frmConfiguracion configuracion = new frmConfiguracion())
+            HiloUI.Ejecutar(() =>
             {
-                configuracion.Show();
-                Control(configuracion, "Descripcion").Text = "Norte";
-                Control(configuracion, "RutaOut").Text = "/tmp/norte";
-                Control(configuracion, "RutaIn").Text = "/tmp/norte/in";
-                Manejador(configuracion, "btnGuardarRuta_Click");
-                Control(configuracion, "Patente").Text = "3070";
-                ((CheckBox)Control(configuracion, "Archivos_COVE")).Checked = true;
-                Manejador(configuracion, "btnGuardar_Click");
-            }
-            Ruta ruta = new tblRutas(DBInfo.EvriRiaConnectionString).getRuta("/tmp/norte");
-            Assert.Equal("Norte", ruta.Descripcion);
-            Assert.Equal("/tmp/norte/in", ruta.RutaIn);
-            Assert.Equal("3070", AppConfig.Patente);
-            Assert.True(AppConfig.Archivos_COVE);
-            AppConfig.Archivos_COVE = false;
+                using (frmConfiguracion configuracion = new frmConfiguracion())
+                {
+                    configuracion.Show();
+                    Control(configuracion, "Descripcion").Text = "Norte";
+                    Control(configuracion, "RutaOut").Text = "/tmp/norte";
+                    Control(configuracion, "RutaIn").Text = "/tmp/norte/in";
+                    Manejador(configuracion, "btnGuardarRuta_Click");
+                    Control(configuracion, "Patente").Text = "3070";
+                    ((CheckBox)Control(configuracion, "Archivos_COVE")).Checked = true;
+                    Manejador(configuracion, "btnGuardar_Click");
+                }
+                Ruta ruta = new tblRutas(DBInfo.EvriRiaConnectionString).getRuta("/tmp/norte");
+                Assert.Equal("Norte", ruta.Descripcion);
+                Assert.Equal("/tmp/norte/in", ruta.RutaIn);
+                Assert.Equal("3070", AppConfig.Patente);
+                Assert.True(AppConfig.Archivos_COVE);
+                AppConfig.Archivos_COVE = false;
+            });
         }
 
         [Fact]
         public void SolicitarSoporte_DejaElMensajeEnElSmtp()
         {
-            string correo = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            new Servicios.Smtp(25, correo).Iniciar();
-            AppConfig.ServidorSMTP = "127.0.0.1";
-
-            using (Form ventana = new Form())
+            HiloUI.Ejecutar(() =>
             {
-                TabControl pestañas = new TabControl();
-                TabPage pagina = new TabPage();
-                EvriRiaDGV grid = new EvriRiaDGV { Tipo = TipoGrid.Historial };
-                pagina.Controls.Add(grid);
-                pestañas.TabPages.Add(pagina);
-                ventana.Controls.Add(pestañas);
-                ventana.Show();
-                Archivo archivo = new Archivo { Nombre_archivo = "m3070001.347", IntentosRespuesta = 7, Ruta = new Ruta() };
-                grid.DataSource = new List<Archivo> { archivo };
-                grid.CurrentCell = grid.Rows[0].Cells["Nombre_archivo"];
+                string correo = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+                new Servicios.Smtp(25, correo).Iniciar();
+                AppConfig.ServidorSMTP = "127.0.0.1";
 
-                //cierra el aviso de "mensaje enviado"
-                Timer cerrar = new Timer { Interval = 200 };
-                cerrar.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != ventana).ToList()) f.Close(); };
-                cerrar.Start();
-                Manejador(grid, "mnuSolicitarSoporte_Click");
-                cerrar.Stop();
-            }
-            string mensaje = File.ReadAllText(Directory.GetFiles(correo).Single());
-            Assert.Contains("To: soporte@garvelix.net", mensaje);
-            Assert.Contains("m3070001.347", mensaje);
+                using (Form ventana = new Form())
+                {
+                    TabControl pestañas = new TabControl();
+                    TabPage pagina = new TabPage();
+                    EvriRiaDGV grid = new EvriRiaDGV { Tipo = TipoGrid.Historial };
+                    pagina.Controls.Add(grid);
+                    pestañas.TabPages.Add(pagina);
+                    ventana.Controls.Add(pestañas);
+                    ventana.Show();
+                    Archivo archivo = new Archivo { Nombre_archivo = "m3070001.347", IntentosRespuesta = 7, Ruta = new Ruta() };
+                    grid.DataSource = new List<Archivo> { archivo };
+                    grid.CurrentCell = grid.Rows[0].Cells["Nombre_archivo"];
+
+                    //cierra el aviso de "mensaje enviado"
+                    Timer cerrar = new Timer { Interval = 200 };
+                    cerrar.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != ventana).ToList()) f.Close(); };
+                    cerrar.Start();
+                    Manejador(grid, "mnuSolicitarSoporte_Click");
+                    cerrar.Stop();
+                }
+                string mensaje = File.ReadAllText(Directory.GetFiles(correo).Single());
+                Assert.Contains("To: soporte@garvelix.net", mensaje);
+                Assert.Contains("m3070001.347", mensaje);
+            });
         }
 
         [Fact]
         public void Principal_MuestraLasNotificaciones()
         {
-            using (frmPrincipal principal = new frmPrincipal())
+            HiloUI.Ejecutar(() =>
             {
-                principal.Show();
-                Notifications.Add(NotificationType.FileSent, "El archivo 'prueba' ha sido enviado");
-                ListView lista = principal.lstNotificaciones;
-                for (int i = 0; i < 50 && lista.Items.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-                Assert.Equal("El archivo 'prueba' ha sido enviado", lista.Items[0].SubItems[2].Text);
-                Assert.Equal((int)NotificationType.FileSent, lista.Items[0].ImageIndex);
-                Assert.Equal(7, lista.SmallImageList.Images.Count);
-            }
+                using (frmPrincipal principal = new frmPrincipal())
+                {
+                    principal.Show();
+                    Notifications.Add(NotificationType.FileSent, "El archivo 'prueba' ha sido enviado");
+                    ListView lista = principal.lstNotificaciones;
+                    for (int i = 0; i < 50 && lista.Items.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    Assert.Equal("El archivo 'prueba' ha sido enviado", lista.Items[0].SubItems[2].Text);
+                    Assert.Equal((int)NotificationType.FileSent, lista.Items[0].ImageIndex);
+                    Assert.Equal(7, lista.SmallImageList.Images.Count);
+                }
+            });
         }
     }
 }
