@@ -28,9 +28,7 @@ namespace EvriRia
         {
             InitializeComponent();
 
-            tareas = new bwTareas();
-            tareas.ProgressChanged += tareas_ProgressChanged;
-            tareas.RunWorkerCompleted += tareas_RunWorkerCompleted;
+            CrearTareas();
             Notifications.AddNotification += Notifications_AddNotification;
 
             cmbTipoArchivo.Items.Add(new Archivo("Todos", "Todos"));
@@ -88,10 +86,17 @@ namespace EvriRia
             tfd.Show();
         }
 
+        /// <summary>
+        /// bwTareas toma la dirección del servicio al crearse: con otra configuración se crea de
+        /// nuevo y vuelve a pedir el día juliano.
+        /// </summary>
         private void btnConfiguracion_Click(object sender, EventArgs e)
         {
             using (frmConfiguracion configuracion = new frmConfiguracion())
                 configuracion.ShowDialog(this);
+            if (tareas.IsBusy) return;
+            CrearTareas();
+            tareas.GetDiaJuliano();
         }
 
         private void chkAutomatico_CheckedChanged(object sender, EventArgs e)
@@ -119,6 +124,13 @@ namespace EvriRia
         #endregion
 
         #region Tareas
+
+        private void CrearTareas()
+        {
+            tareas = new bwTareas();
+            tareas.ProgressChanged += tareas_ProgressChanged;
+            tareas.RunWorkerCompleted += tareas_RunWorkerCompleted;
+        }
 
         /// <summary>
         /// Corre una tarea si no hay otra en curso

@@ -26,8 +26,7 @@ namespace Servicios
 
         public void Iniciar()
         {
-            escucha.Start();
-            new Thread(Aceptar) { IsBackground = true }.Start();
+            Escuchar(escucha, Atender);
         }
 
         public void Detener()
@@ -35,15 +34,22 @@ namespace Servicios
             escucha.Stop();
         }
 
-        private void Aceptar()
+        /// <summary>
+        /// Acepta conexiones en un hilo propio y atiende cada una en otro hilo.
+        /// </summary>
+        internal static void Escuchar(TcpListener Escucha, Action<TcpClient> Atender)
         {
-            while (true)
+            Escucha.Start();
+            new Thread(() =>
             {
-                TcpClient cliente;
-                try { cliente = escucha.AcceptTcpClient(); }
-                catch { return; }
-                new Thread(() => Atender(cliente)) { IsBackground = true }.Start();
-            }
+                while (true)
+                {
+                    TcpClient cliente;
+                    try { cliente = Escucha.AcceptTcpClient(); }
+                    catch { return; }
+                    new Thread(() => Atender(cliente)) { IsBackground = true }.Start();
+                }
+            }) { IsBackground = true }.Start();
         }
 
         /// <summary>

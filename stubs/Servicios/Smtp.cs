@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 
 namespace Servicios
 {
@@ -22,19 +21,7 @@ namespace Servicios
 
         public void Iniciar()
         {
-            escucha.Start();
-            new Thread(Aceptar) { IsBackground = true }.Start();
-        }
-
-        private void Aceptar()
-        {
-            while (true)
-            {
-                TcpClient cliente;
-                try { cliente = escucha.AcceptTcpClient(); }
-                catch { return; }
-                new Thread(() => Atender(cliente)) { IsBackground = true }.Start();
-            }
+            ServidorHttp.Escuchar(escucha, Atender);
         }
 
         private void Atender(TcpClient cliente)

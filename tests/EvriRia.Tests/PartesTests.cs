@@ -18,11 +18,6 @@ namespace EvriRia.Tests
     /// </summary>
     public class PartesTests
     {
-        private static void Manejador(object objeto, string nombre)
-        {
-            objeto.GetType().GetMethod(nombre, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objeto, new object[] { objeto, EventArgs.Empty });
-        }
-
         private static string Temporal(string contenido)
         {
             string ruta = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
@@ -40,9 +35,9 @@ namespace EvriRia.Tests
                     MultiplePanel paneles = new MultiplePanel { Dock = DockStyle.Fill };
                     forma.Controls.Add(paneles);
                     forma.Show();
-                    Manejador(paneles, "btnAddPanel_Click");
-                    Manejador(paneles, "btnAddPanel_Click");
-                    Manejador(paneles, "btnAddPanel_Click");
+                    VentanasTests.Manejador(paneles, "btnAddPanel_Click");
+                    VentanasTests.Manejador(paneles, "btnAddPanel_Click");
+                    VentanasTests.Manejador(paneles, "btnAddPanel_Click");
                     ComboBox lista = (ComboBox)paneles.Controls.Find("comboBox1", true).Single();
                     Assert.Equal(new[] { "Panel 1", "Panel 2", "Panel 3" }, lista.Items.Cast<string>());
 
@@ -50,7 +45,7 @@ namespace EvriRia.Tests
                     Panel segundo = paneles.Panels[1];
                     Assert.Equal(0, paneles.Controls.GetChildIndex(segundo));
 
-                    Manejador(paneles, "btnRemovePanel_Click");
+                    VentanasTests.Manejador(paneles, "btnRemovePanel_Click");
                     Assert.DoesNotContain(segundo, paneles.Panels);
                     Assert.False(paneles.Controls.Contains(segundo));
                     Assert.Equal(new[] { "Panel 1", "Panel 3" }, lista.Items.Cast<string>());

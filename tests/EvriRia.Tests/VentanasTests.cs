@@ -49,7 +49,10 @@ namespace EvriRia.Tests
             File.Delete(DBInfo.EvriRia.Path);
         }
 
-        private static void Manejador(object objeto, string nombre)
+        /// <summary>
+        /// Corre el manejador de eventos privado que un botón o menú del objeto llamaría
+        /// </summary>
+        public static void Manejador(object objeto, string nombre)
         {
             objeto.GetType().GetMethod(nombre, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objeto, new object[] { objeto, EventArgs.Empty });
         }
