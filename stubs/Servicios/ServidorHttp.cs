@@ -15,9 +15,9 @@ namespace Servicios
     {
         private readonly TcpListener escucha;
 
-        public Gateway Gateway = new Gateway();
-        public Finkok Finkok = new Finkok();
-        public Twitter Twitter = new Twitter();
+        private readonly Gateway Gateway = new Gateway();
+        private readonly Finkok Finkok = new Finkok();
+        private readonly Twitter Twitter = new Twitter();
 
         public ServidorHttp(int Puerto)
         {
@@ -27,11 +27,6 @@ namespace Servicios
         public void Iniciar()
         {
             Escuchar(escucha, Atender);
-        }
-
-        public void Detener()
-        {
-            escucha.Stop();
         }
 
         /// <summary>

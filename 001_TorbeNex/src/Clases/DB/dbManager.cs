@@ -30,7 +30,8 @@ namespace TorbeNex.Clases.DB
         /// </summary>
         public Response Query(string sql)
         {
-            TipoQuery tipo = sql.TrimStart().StartsWith("SELECT", StringComparison.OrdinalIgnoreCase) ? TipoQuery.ExecuteReader : TipoQuery.ExecuteQuery;
+            string inicio = sql.TrimStart();
+            TipoQuery tipo = inicio.StartsWith("SELECT", StringComparison.OrdinalIgnoreCase) ? TipoQuery.ExecuteReader : TipoQuery.ExecuteQuery;
             try
             {
                 using (OleDbConnection conexion = new OleDbConnection(connectionString))
@@ -46,7 +47,7 @@ namespace TorbeNex.Clases.DB
 
                     int afectadas = comando.ExecuteNonQuery();
                     //el autonumérico sólo se puede leer en la misma conexión del INSERT
-                    if (sql.TrimStart().StartsWith("INSERT", StringComparison.OrdinalIgnoreCase))
+                    if (inicio.StartsWith("INSERT", StringComparison.OrdinalIgnoreCase))
                         lastInsertId = Convert.ToInt32(new OleDbCommand("SELECT @@IDENTITY", conexion).ExecuteScalar());
                     return new Response(false, afectadas.ToString());
                 }
