@@ -33,6 +33,8 @@ namespace EvriRia
             this.SisTrafico = new System.Windows.Forms.TextBox();
             this.lblSisTraficoVersion = new System.Windows.Forms.Label();
             this.SisTraficoVersion = new System.Windows.Forms.TextBox();
+            this.lblServidorSMTP = new System.Windows.Forms.Label();
+            this.ServidorSMTP = new System.Windows.Forms.TextBox();
             this.tpUsuario = new System.Windows.Forms.TabPage();
             this.dgvRutas = new System.Windows.Forms.DataGridView();
             this.lblID = new System.Windows.Forms.Label();
@@ -213,6 +215,21 @@ namespace EvriRia
             this.SisTraficoVersion.TabIndex = 2;
             this.SisTraficoVersion.Tag = "AppConfig";
             // 
+            // lblServidorSMTP
+            // 
+            this.lblServidorSMTP.AutoSize = true;
+            this.lblServidorSMTP.Location = new System.Drawing.Point(20, 226);
+            this.lblServidorSMTP.Name = "lblServidorSMTP";
+            this.lblServidorSMTP.Text = "Servidor SMTP";
+            // 
+            // ServidorSMTP
+            // 
+            this.ServidorSMTP.Location = new System.Drawing.Point(180, 223);
+            this.ServidorSMTP.Name = "ServidorSMTP";
+            this.ServidorSMTP.Size = new System.Drawing.Size(360, 20);
+            this.ServidorSMTP.TabIndex = 3;
+            this.ServidorSMTP.Tag = "AppConfig";
+            // 
             // tpUsuario
             // 
             this.tpUsuario.Controls.Add(this.lblUsuario);
@@ -231,6 +248,8 @@ namespace EvriRia
             this.tpUsuario.Controls.Add(this.SisTrafico);
             this.tpUsuario.Controls.Add(this.lblSisTraficoVersion);
             this.tpUsuario.Controls.Add(this.SisTraficoVersion);
+            this.tpUsuario.Controls.Add(this.lblServidorSMTP);
+            this.tpUsuario.Controls.Add(this.ServidorSMTP);
             this.tpUsuario.Name = "tpUsuario";
             this.tpUsuario.Padding = new System.Windows.Forms.Padding(3);
             this.tpUsuario.Text = "Usuario";
@@ -739,6 +758,8 @@ namespace EvriRia
         private System.Windows.Forms.TextBox SisTrafico;
         private System.Windows.Forms.Label lblSisTraficoVersion;
         private System.Windows.Forms.TextBox SisTraficoVersion;
+        private System.Windows.Forms.Label lblServidorSMTP;
+        private System.Windows.Forms.TextBox ServidorSMTP;
         private System.Windows.Forms.TabPage tpUsuario;
         private System.Windows.Forms.DataGridView dgvRutas;
         private System.Windows.Forms.Label lblID;

@@ -212,6 +212,107 @@ namespace EvriRia.Tests
             Servidor.Usar();
         }
 
+        #region Ventana principal
+
+        /// <summary>
+        /// Envía y recibe un archivo de validación, como lo hacen "Transmitir" y "Recibir respuestas"
+        /// </summary>
+        private void EnviarYRecibir(string nombre)
+        {
+            Escribir(nombre, "500|1|3070|0000001|240|\n");
+            Correr(Tarea.Transmitir, TipoTransmision.Manual, Listar());
+            Correr(Tarea.Recibir, TipoTransmision.Manual);
+        }
+
+        [Fact]
+        public void VisorDeArchivos_DesdeElGridMuestraElEnviadoYSusRespuestas()
+        {
+            EnviarYRecibir("m3070011." + dia);
+            string explorador = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "bin"));
+            Environment.SetEnvironmentVariable("PATH", explorador + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            HiloUI.Ejecutar(() =>
+            {
+                using (frmPrincipal principal = new frmPrincipal())
+                {
+                    principal.Show();
+                    EvriRiaDGV grid = VentanasTests.Campo<EvriRiaDGV>(principal, "dgvTransmitidos");
+                    grid.CurrentCell = grid.Rows[0].Cells["Nombre_archivo"];
+                    grid.ContextMenuStrip.Items["mnuVerArchivos"].PerformClick();
+                    using (frmVisorArchivos visor = Application.OpenForms.OfType<frmVisorArchivos>().Single())
+                    {
+                        ToolStripComboBox archivos = VentanasTests.Campo<ToolStripComboBox>(visor, "cmbArchivos");
+                        Assert.Equal(new[] { salida + "\\m3070011." + dia, entrada + "\\a3070011." + dia, entrada + "\\r3070011." + dia }, archivos.Items.Cast<string>());
+                        archivos.SelectedIndex = 2;
+                        Assert.StartsWith("Aduana 240: m3070011." + dia, VentanasTests.Campo<RichTextBox>(visor, "txtArchivo").Text);
+                        VentanasTests.Manejador(visor, "btnAbrirCarpeta_Click");
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void TransmisionAutomatica_UnTicListaEnviaYRecibeLosTiposEncendidos()
+        {
+            Escribir("m3070012." + dia, "500|1|3070|0000001|240|\n");
+            Escribir("ped_0000012.xml", "<trafico><patente>3070</patente><pedimento>0000012</pedimento></trafico>");
+            AppConfig.Archivos_m = true;
+            HiloUI.Ejecutar(() =>
+            {
+                using (frmPrincipal principal = new frmPrincipal())
+                {
+                    principal.Show();
+                    VentanasTests.Manejador(principal, "tmrAutomatico_Tick");
+                    HiloUI.Esperar(() => VentanasTests.Campo<ToolStripStatusLabel>(principal, "lblEstado").Text.StartsWith(Tarea.Recibir.ToString()));
+                }
+            });
+            AppConfig.Archivos_m = false;
+
+            Archivo enviado = new tblArchivos(DBInfo.EvriRiaConnectionString).getTransmitidos().Single();
+            Assert.Equal("m3070012." + dia, enviado.Nombre_archivo);
+            Assert.Equal(TipoTransmision.Automatico, enviado.Tipo_transmision);
+            Assert.True(enviado.Finalizado);
+            Assert.True(File.Exists(Path.Combine(entrada, "r3070012." + dia)));
+        }
+
+        [Fact]
+        public void Historial_RangoDeFechasYRecibirDeNuevoElArchivoElegido()
+        {
+            EnviarYRecibir("m3070013." + dia);
+            tblArchivos archivos = new tblArchivos(DBInfo.EvriRiaConnectionString);
+            HiloUI.Ejecutar(() =>
+            {
+                using (frmPrincipal principal = new frmPrincipal())
+                {
+                    principal.Show();
+                    EvriRiaDGV historial = VentanasTests.Campo<EvriRiaDGV>(principal, "dgvHistorial");
+                    Action<int, int> buscar = (desde, hasta) =>
+                    {
+                        HiloUI.Esperar(() => historial.DataSource != null);
+                        object anterior = historial.DataSource;
+                        VentanasTests.Campo<DateTimePicker>(principal, "dtpDesde").Value = DateTime.Today.AddDays(desde);
+                        VentanasTests.Campo<DateTimePicker>(principal, "dtpHasta").Value = DateTime.Today.AddDays(hasta);
+                        VentanasTests.Manejador(principal, "btnBuscarHistorial_Click");
+                        HiloUI.Esperar(() => historial.DataSource != anterior);
+                    };
+                    buscar(-3, -1);
+                    Assert.Equal(0, historial.RowCount);
+                    buscar(-1, 0);
+                    Assert.Equal("m3070013." + dia, historial.Rows.Cast<DataGridViewRow>().Single().Cells["Nombre_archivo"].Value);
+
+                    historial.ContextMenuStrip.Items["mnuRecibirRespuesta"].PerformClick();
+                    Archivo pendiente = archivos.getNoFinalizados().Single();
+                    Assert.Equal(80, pendiente.Porcentaje);
+
+                    VentanasTests.Manejador(principal, "btnRecibir_Click");
+                    HiloUI.Esperar(() => VentanasTests.Campo<ToolStripStatusLabel>(principal, "lblEstado").Text.StartsWith(Tarea.Recibir.ToString()));
+                }
+            });
+            Assert.Empty(archivos.getNoFinalizados());
+            Assert.Equal(100, archivos.getTransmitidos().Single().Porcentaje);
+        }
+
+        #endregion
+
         [Fact]
         public void CadenasOriginalesCove_UnaPorComprobante()
         {

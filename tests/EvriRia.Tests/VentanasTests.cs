@@ -36,6 +36,15 @@ namespace EvriRia.Tests
             }
             if (error != null) error.Throw();
         }
+
+        /// <summary>
+        /// Atiende los mensajes de la ventana hasta que se cumpla la condición, o falla
+        /// </summary>
+        public static void Esperar(Func<bool> Condicion)
+        {
+            for (int i = 0; i < 1500 && !Condicion(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.True(Condicion());
+        }
     }
 
     /// <summary>
@@ -57,6 +66,14 @@ namespace EvriRia.Tests
             objeto.GetType().GetMethod(nombre, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objeto, new object[] { objeto, EventArgs.Empty });
         }
 
+        /// <summary>
+        /// Un control o componente privado de la ventana, por el nombre de su campo
+        /// </summary>
+        public static T Campo<T>(object objeto, string nombre)
+        {
+            return (T)objeto.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
+        }
+
         private static Control Control(Control padre, string nombre)
         {
             return padre.Controls.Find(nombre, true).Single();
@@ -74,13 +91,21 @@ namespace EvriRia.Tests
                     Control(configuracion, "RutaOut").Text = "/tmp/norte";
                     Control(configuracion, "RutaIn").Text = "/tmp/norte/in";
                     Manejador(configuracion, "btnGuardarRuta_Click");
+                    //la ruta guardada se vuelve a guardar sin tildar
+                    ((CheckBox)Control(configuracion, "ActivaOut")).Checked = false;
+                    Manejador(configuracion, "btnGuardarRuta_Click");
                     Control(configuracion, "Patente").Text = "3070";
+                    Control(configuracion, "ServidorSMTP").Text = "127.0.0.1";
                     ((CheckBox)Control(configuracion, "Archivos_COVE")).Checked = true;
                     Manejador(configuracion, "btnGuardar_Click");
                 }
                 Ruta ruta = new tblRutas(DBInfo.EvriRiaConnectionString).getRuta("/tmp/norte");
                 Assert.Equal("Norte", ruta.Descripcion);
                 Assert.Equal("/tmp/norte/in", ruta.RutaIn);
+                Assert.False(ruta.ActivaOut);
+                Assert.False(ruta.ActivaIn);
+                Assert.Empty(new tblRutas(DBInfo.EvriRiaConnectionString).getRutasActivas());
+                Assert.Equal("127.0.0.1", AppConfig.ServidorSMTP);
                 Assert.Equal("3070", AppConfig.Patente);
                 Assert.True(AppConfig.Archivos_COVE);
                 AppConfig.Archivos_COVE = false;

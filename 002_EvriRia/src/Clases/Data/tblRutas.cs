@@ -168,8 +168,8 @@ namespace EvriRia.Clases.Data
             }
             else
             {
-                // Any non-empty text, including "false", counts as active.
-                Boolean activIn = ActivaIn != "";
+                // Empty text and "False", an unticked CheckBox, count as inactive.
+                Boolean activIn = ActivaIn != "" && ActivaIn != false.ToString();
                 SQL = "INSERT INTO " + Tabla + "(Descripcion,ActivaOut,RutaOut,ActivaIn,RutaIn) VALUES ('" + Escapar(Descripcion) + "'," + true + ",'" + Escapar(RutaOut) + "'," + activIn + ",'" + Escapar(RutaIn) + "')";
                 return Query(SQL);
             }
@@ -177,8 +177,8 @@ namespace EvriRia.Clases.Data
 
         private Response update(String Descripcion, String ActivaOut, String RutaOut, String ActivaIn, String RutaIn)
         {
-            Boolean activOut = ActivaOut != "";
-            Boolean activIn = ActivaIn != "";
+            Boolean activOut = ActivaOut != "" && ActivaOut != false.ToString();
+            Boolean activIn = ActivaIn != "" && ActivaIn != false.ToString();
             String SQL = "UPDATE " + Tabla + " SET Descripcion = '" + Escapar(Descripcion) + "', ActivaOut = " + 
                 activOut + ", RutaOut = '" + Escapar(RutaOut) + "', ActivaIn = " + activIn + ", RutaIn = '" + Escapar(RutaIn) + "' WHERE ID = " + Id;
             return Query(SQL);
