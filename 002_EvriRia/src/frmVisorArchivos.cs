@@ -27,8 +27,9 @@ namespace EvriRia
             if (Clases.AppConfig.CarpetaRespuestas && !carpetaSalida.Contains("\\Respuestas"))
                 carpetaSalida += "\\Respuestas";
 
-            // The same guard applies to the Aduana subfolder, which is appended after Respuestas.
-            if (Clases.AppConfig.CarpetaAduana && !carpetaSalida.Contains("\\" + tmpArchivo.Aduana))
+            // The Aduana subfolder, appended after Respuestas, is left out only when the path
+            // already ends in it.
+            if (Clases.AppConfig.CarpetaAduana && !carpetaSalida.EndsWith("\\" + tmpArchivo.Aduana))
                 carpetaSalida += "\\" + tmpArchivo.Aduana;
 
             if (!String.IsNullOrEmpty(tmpArchivo.Nombre_archivo))

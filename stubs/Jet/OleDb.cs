@@ -80,6 +80,14 @@ namespace System.Data.OleDb
             Sqlite = new SqliteCommand(DialectoJet.Traducir(cmdText), connection.Sqlite);
         }
 
+        /// <summary>
+        /// Los parámetros van por posición, como los ? de Jet: uno sin nombre se liga en orden.
+        /// </summary>
+        public SqliteParameterCollection Parameters
+        {
+            get { return Sqlite.Parameters; }
+        }
+
         public int ExecuteNonQuery()
         {
             return Sqlite.ExecuteNonQuery();

@@ -66,8 +66,10 @@ namespace Servicios
         {
             using (cliente)
             using (NetworkStream flujo = cliente.GetStream())
+            //una petición tras otra en la misma conexión, hasta que el cliente la cierre
+            for (string encabezado = LeerEncabezado(flujo); encabezado != ""; encabezado = LeerEncabezado(flujo))
             {
-                string[] lineas = LeerEncabezado(flujo).Split(new[] { "\r\n" }, StringSplitOptions.None);
+                string[] lineas = encabezado.Split(new[] { "\r\n" }, StringSplitOptions.None);
                 Dictionary<string, string> encabezados = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
                 for (int i = 1; i < lineas.Length; i++)
                 {
@@ -94,7 +96,7 @@ namespace Servicios
 
                 byte[] datos = Encoding.UTF8.GetBytes(respuesta ?? "No existe " + url);
                 string estado = respuesta == null ? "404 Not Found" : "200 OK";
-                Escribir(flujo, Encoding.ASCII.GetBytes("HTTP/1.1 " + estado + "\r\nContent-Type: " + tipo + "\r\nContent-Length: " + datos.Length + "\r\nConnection: close\r\n\r\n"));
+                Escribir(flujo, Encoding.ASCII.GetBytes("HTTP/1.1 " + estado + "\r\nContent-Type: " + tipo + "\r\nContent-Length: " + datos.Length + "\r\n\r\n"));
                 Escribir(flujo, datos);
             }
         }

@@ -38,6 +38,8 @@ namespace EvriRia.Tests
                     VentanasTests.Manejador(paneles, "btnAddPanel_Click");
                     VentanasTests.Manejador(paneles, "btnAddPanel_Click");
                     VentanasTests.Manejador(paneles, "btnAddPanel_Click");
+                    //el panel que se agrega queda al frente
+                    Assert.Equal(0, paneles.Controls.GetChildIndex(paneles.Panels[2]));
                     ComboBox lista = (ComboBox)paneles.Controls.Find("comboBox1", true).Single();
                     Assert.Equal(new[] { "Panel 1", "Panel 2", "Panel 3" }, lista.Items.Cast<string>());
 
@@ -77,7 +79,8 @@ namespace EvriRia.Tests
             {
                 UpdateChecker error = Revisar(malo);
                 Assert.False(error.UpdateAvailable);
-                Assert.True((bool)typeof(UpdateChecker).GetProperty("Error", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(error));
+                Assert.True(error.Error);
+                Assert.StartsWith("Ocurrió un error", error.Message);
             }
             WebServiceConfig.URLActualizaciones = "http://203.0.113.10/NetApps/garvelix.xml";
         }
@@ -104,7 +107,7 @@ namespace EvriRia.Tests
         }
 
         [Fact]
-        public void EvriRiaOldConfig_LeeYEscribeLasLlavesQueExisten()
+        public void EvriRiaOldConfig_LeeYEscribeLasLlaves()
         {
             string carpeta = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "/GarvelixAppsData/EvriRiaData";
             Directory.CreateDirectory(carpeta);
@@ -120,7 +123,11 @@ namespace EvriRia.Tests
 
             EvriRiaOldConfig releido = new EvriRiaOldConfig();
             Assert.Equal("http://nuevo/", releido.ServicioURL);
-            Assert.Equal("", releido.UsuarioPatente);
+            Assert.Equal("3070", releido.UsuarioPatente);
+
+            //sin la llave, como en el primer inicio, no hay sesión
+            File.WriteAllText(carpeta + "/EvriRia.EXE.config", "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings /></configuration>");
+            Assert.False(new EvriRiaOldConfig().UsuarioLogin);
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace EvriRia.Tests
         }
 
         [Fact]
-        public void SetTipoArchivo_GanaElPrimerTokenDeLaLista()
+        public void SetTipoArchivo_GanaElTokenMasLargo()
         {
             Archivo pdf = Clasificar("COVE0123_1.PDF");
             Assert.Equal("COVE", pdf.Tipo_archivo);
@@ -34,11 +34,31 @@ namespace EvriRia.Tests
 
             Archivo r1ped = Clasificar("r1ped0001.xml");
             Assert.Equal("Trafico", r1ped.Tipo_archivo);
-            Assert.Equal("ped", r1ped.SubTipo);
+            Assert.Equal("r1ped", r1ped.SubTipo);
+            Assert.Equal("pedcom", Clasificar("pedcom0001.xml").SubTipo);
+            Assert.Equal("ped", Clasificar("ped0001.xml").SubTipo);
 
             Archivo imagen = Clasificar("3070_123_1234567.jpg");
             Assert.Equal("Imagen", imagen.Tipo_archivo);
             Assert.Equal("img", imagen.SubTipo);
+        }
+
+        [Fact]
+        public void Log_SinPoderEscribirSigue()
+        {
+            //Log.txt como carpeta: el StreamWriter no se puede abrir
+            string log = Paths.CommonAppDataPath + "\\Log.txt";
+            Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), "con log");
+            File.Delete(log);
+            Directory.CreateDirectory(log);
+            try
+            {
+                Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), "sin log");
+            }
+            finally
+            {
+                Directory.Delete(log);
+            }
         }
 
         [Fact]

@@ -99,12 +99,12 @@ namespace EvriRia.Tests
             Pulsar(tfd, "btnTimbrarFactura_Click");
         }
 
-        private static void Cancelar(frmTFD tfd, string uuid)
+        private static void Cancelar(frmTFD tfd, params string[] uuids)
         {
             DataGridView facturas = Control<DataGridView>(tfd, "dataGridView1");
             facturas.ClearSelection();
             foreach (DataGridViewRow fila in facturas.Rows)
-                fila.Selected = fila.Cells["UUID"].Value.ToString() == uuid;
+                fila.Selected = uuids.Contains(fila.Cells["UUID"].Value.ToString());
             Pulsar(tfd, "btnCancelarTFD_Click");
         }
 
@@ -121,17 +121,20 @@ namespace EvriRia.Tests
                 Escribir("f1.xml");
                 Escribir("f2.xml", "");
                 Escribir("f3.xml", complemento: "<cfdi:Complemento><tfd:TimbreFiscalDigital xmlns:tfd=\"http://www.sat.gob.mx/TimbreFiscalDigital\" UUID=\"X\"/></cfdi:Complemento>");
+                File.WriteAllText(Path.Combine(salida, "f0.xml"), "<cfdi:Comprobante");
                 using (frmTFD tfd = Abrir())
                 {
-                    Timbrar(tfd, "f1.xml", "f2.xml", "f3.xml");
+                    Timbrar(tfd, "f0.xml", "f1.xml", "f2.xml", "f3.xml");
+                    Assert.True(File.Exists(Path.Combine(salida, "f0.err")));
                     DataRow f1 = Fila("NombreArchivo = 'f1.xml'");
                     Assert.Equal("000", f1["TFD_statusCode"]);
                     Assert.Contains("UUID=\"" + f1["TFD_UUID"] + "\"", File.ReadAllText(Path.Combine(entrada, "tfd_f1.xml")));
                     Assert.Contains("total", File.ReadAllText(Path.Combine(salida, "f2.err")));
-                    Assert.Contains(avisos, a => a.Type == NotificationType.Danger && a.Message == "XML ya contiene un nodo TimbreFiscalDigital");
+                    Assert.Contains(avisos, a => a.Type == NotificationType.Ok && a.Message.StartsWith("f1.xml : "));
+                    Assert.Contains(avisos, a => a.Type == NotificationType.Error && a.Message == "XML ya contiene un nodo TimbreFiscalDigital");
 
                     Timbrar(tfd, "f1.xml");
-                    Assert.Contains(avisos, a => a.Type == NotificationType.Danger && a.Message.EndsWith("f1.xml' ya cuenta con timbre."));
+                    Assert.Contains(avisos, a => a.Type == NotificationType.Alert && a.Message.EndsWith("f1.xml' ya cuenta con timbre."));
                     Assert.Equal(1, new dbManager(DBInfo.EvriRiaConnectionString).Query("SELECT * FROM Facturas").RecordSet.Rows.Count);
                 }
 
@@ -166,16 +169,18 @@ namespace EvriRia.Tests
 
                     dbManager conexion = new dbManager(DBInfo.EvriRiaConnectionString);
                     conexion.Query("INSERT INTO Facturas (TFD_UUID, NombreArchivo, TFD_statusCode) VALUES ('UUID-DESCONOCIDO', 'otra.xml', '000')");
+                    conexion.Query("INSERT INTO Facturas (TFD_UUID, NombreArchivo, TFD_statusCode) VALUES ('UUID-PERDIDO', 'perdida.xml', '708')");
                     conexion.Query("UPDATE Facturas SET TFD_statusCode = '501' WHERE TFD_UUID = '" + uuid2 + "'");
                     typeof(frmTFD).GetMethod("getFacturas", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tfd, null);
 
-                    Cancelar(tfd, "UUID-DESCONOCIDO");
+                    //las de acuse pendiente (501, 708) van por su acuse y las demás se cancelan
+                    Cancelar(tfd, "UUID-DESCONOCIDO", uuid2, "UUID-PERDIDO");
                     DataRow desconocida = Fila("TFD_UUID = 'UUID-DESCONOCIDO'");
                     Assert.Equal("205", desconocida["TFD_statusCode"]);
                     Assert.Equal(true, desconocida["TFD_conIncidencias"]);
                     Assert.Equal("UUID: UUID-DESCONOCIDO | EstatusUUID: 205", desconocida["TFD_incidencias"]);
+                    Assert.Contains(avisos, a => a.Type == NotificationType.Error && a.Message == "UUID: UUID-PERDIDO | Mensaje: UUID no encontrado");
 
-                    Cancelar(tfd, uuid2);
                     DataRow porAcuse = Fila("TFD_UUID = '" + uuid2 + "'");
                     Assert.Equal(true, porAcuse["Cancelada"]);
                     Assert.Equal("201", porAcuse["TFD_statusCode"]);

@@ -88,6 +88,11 @@ namespace EvriRia.Tests
 
             Assert.Single(archivos.getNoFinalizados());
             Assert.Equal("7 min.", archivos.getTransmitidos().Single().Tiempo);
+
+            //un insert con el ID de una fila que ya existe la actualiza
+            enviado.Respuesta_CAAAREM = "a3070'1.347";
+            archivos.xml(XML.CrearXML(enviado, "insert"));
+            Assert.Equal("a3070'1.347", archivos.getTransmitidos().Single().Respuesta_CAAAREM);
         }
 
         [Fact]
@@ -105,6 +110,10 @@ namespace EvriRia.Tests
             Assert.Equal("factura2.xml", fila["NombreArchivo"]);
             Assert.Equal("UUID-2", fila["UUID"]);
             Assert.Equal(new DateTime(2026, 1, 3, 9, 0, 0), fila["Fecha_Cancelado"]);
+
+            //sin cancelar la fecha de cancelación queda vacía
+            Assert.False(facturas.update("2026-01-02 10:11:12", "UUID-2", "0001", "sello", "000", "Timbrado", "", "false", "", "").Error);
+            Assert.Equal(DBNull.Value, facturas.select().RecordSet.Rows[0]["Fecha_Cancelado"]);
 
             facturas.delete();
             facturas.Id = 0;

@@ -60,7 +60,7 @@ namespace EvriRia.Tests
             string carpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             salida = Directory.CreateDirectory(Path.Combine(carpeta, "out")).FullName;
             entrada = Path.Combine(carpeta, "in");
-            ListDictionary ruta = new ListDictionary { { "ID", "0" }, { "Descripcion", "Norte" }, { "RutaOut", salida }, { "ActivaIn", "True" }, { "RutaIn", entrada } };
+            ListDictionary ruta = new ListDictionary { { "ID", "0" }, { "Descripcion", "Norte" }, { "ActivaOut", "True" }, { "RutaOut", salida }, { "ActivaIn", "True" }, { "RutaIn", entrada } };
             new tblRutas(DBInfo.EvriRiaConnectionString).xml(XML.CrearXML(ruta, "insert"));
             AppConfig.DiaJuliano = dia;
             WebServiceConfig.Usuario = "usuario";
@@ -154,8 +154,15 @@ namespace EvriRia.Tests
         public void Transmitir_CadaTipoYRecibirLasRespuestas()
         {
             EscribirArchivos();
+            Escribir("3070_240_0000099.pdf", "%PDF-1.4\n%%EOF\n");
+            Escribir("cove_tarde.xml", string.Format(Cove, string.Format(Comprobante, "<tipoFigura>1</tipoFigura>")));
             List<Archivo> lista = Listar();
+            //se rompe después de listarlo
+            Escribir("cove_tarde.xml", "<a><b></a>");
             Correr(Tarea.Transmitir, TipoTransmision.Manual, lista);
+            //el pdf de un pedimento que el gateway no tiene no queda terminado
+            Assert.False(lista.Single(a => a.Nombre_archivo == "3070_240_0000099.pdf").Finalizado);
+            Assert.True(File.Exists(Path.Combine(entrada, "cove_tarde.err")));
 
             tblArchivos archivos = new tblArchivos(DBInfo.EvriRiaConnectionString);
             List<Archivo> enviados = archivos.getTransmitidos();
@@ -209,6 +216,13 @@ namespace EvriRia.Tests
 
             WebServiceConfig.ServicioURL = "http://127.0.0.1:8099/gateway.php?token=";
             Assert.Equal("False", Correr(Tarea.WebServiceStatus, TipoTransmision.Manual)[2]);
+            //sin servidor el día juliano se queda como estaba
+            bwTareas tareas = new bwTareas();
+            ManualResetEvent respondio = new ManualResetEvent(false);
+            VentanasTests.Campo<TorbeNex.GarvelixWS.garvelixm3>(tareas, "serv").getDiaJulianoCompleted += (s, e) => respondio.Set();
+            tareas.GetDiaJuliano();
+            Assert.True(respondio.WaitOne(30000));
+            Assert.Equal(dia, AppConfig.DiaJuliano);
             Servidor.Usar();
         }
 
@@ -309,6 +323,22 @@ namespace EvriRia.Tests
             });
             Assert.Empty(archivos.getNoFinalizados());
             Assert.Equal(100, archivos.getTransmitidos().Single().Porcentaje);
+
+            //sin base de datos que leer, el historial avisa y el programa sigue
+            HiloUI.Ejecutar(() =>
+            {
+                using (frmPrincipal principal = new frmPrincipal())
+                {
+                    principal.Show();
+                    EvriRiaDGV historial = VentanasTests.Campo<EvriRiaDGV>(principal, "dgvHistorial");
+                    HiloUI.Esperar(() => historial.DataSource != null);
+                    File.WriteAllText(DBInfo.EvriRia.Path, "no es una base de datos");
+                    VentanasTests.Manejador(principal, "btnBuscarHistorial_Click");
+                    HiloUI.Esperar(() => avisos.Any(a => a.Type == NotificationType.Error && a.Message.StartsWith("No se pudo cargar el historial")));
+                    Assert.Equal(Cursors.Default, historial.Parent.Cursor);
+                }
+            });
+            File.Delete(DBInfo.EvriRia.Path);
         }
 
         #endregion

@@ -94,6 +94,13 @@ namespace EvriRia.Tests
                     //la ruta guardada se vuelve a guardar sin tildar
                     ((CheckBox)Control(configuracion, "ActivaOut")).Checked = false;
                     Manejador(configuracion, "btnGuardarRuta_Click");
+                    //una ruta nueva sin tildar también queda inactiva
+                    Manejador(configuracion, "btnNuevaRuta_Click");
+                    Control(configuracion, "Descripcion").Text = "Sur";
+                    Control(configuracion, "RutaOut").Text = "/tmp/sur";
+                    ((CheckBox)Control(configuracion, "ActivaOut")).Checked = false;
+                    Manejador(configuracion, "btnGuardarRuta_Click");
+                    Control(configuracion, "Password").Text = "contraseña";
                     Control(configuracion, "Patente").Text = "3070";
                     Control(configuracion, "ServidorSMTP").Text = "127.0.0.1";
                     ((CheckBox)Control(configuracion, "Archivos_COVE")).Checked = true;
@@ -104,7 +111,11 @@ namespace EvriRia.Tests
                 Assert.Equal("/tmp/norte/in", ruta.RutaIn);
                 Assert.False(ruta.ActivaOut);
                 Assert.False(ruta.ActivaIn);
+                Assert.False(new tblRutas(DBInfo.EvriRiaConnectionString).getRuta("/tmp/sur").ActivaOut);
                 Assert.Empty(new tblRutas(DBInfo.EvriRiaConnectionString).getRutasActivas());
+                //WebService.config es de todos los usuarios: la contraseña no va en claro
+                Assert.Equal("contraseña", WebServiceConfig.Password);
+                Assert.DoesNotContain("contraseña", File.ReadAllText(Paths.CommonPath + "\\WebService.config"));
                 Assert.Equal("127.0.0.1", AppConfig.ServidorSMTP);
                 Assert.Equal("3070", AppConfig.Patente);
                 Assert.True(AppConfig.Archivos_COVE);
@@ -150,11 +161,20 @@ namespace EvriRia.Tests
         [Fact]
         public void Principal_MuestraLasNotificaciones()
         {
+            string[] columnas = AppConfig.ColumnasGridHistorial;
+            AppConfig.ColumnasGridHistorial = new[] { "fillColumn", "NumberColumn", "Idra" };
             HiloUI.Ejecutar(() =>
             {
                 using (frmPrincipal principal = new frmPrincipal())
                 {
                     principal.Show();
+                    //el menú de columnas del historial sigue su propia lista
+                    EvriRiaDGV historial = Campo<EvriRiaDGV>(principal, "dgvHistorial");
+                    ToolStripMenuItem menuColumnas = (ToolStripMenuItem)historial.ContextMenuStrip.Items["mnuColumnas"];
+                    Assert.True(((ToolStripMenuItem)menuColumnas.DropDownItems["Idra"]).Checked);
+                    Assert.False(((ToolStripMenuItem)menuColumnas.DropDownItems["Aduana"]).Checked);
+                    AppConfig.ColumnasGridHistorial = columnas;
+
                     Notifications.Add(NotificationType.FileSent, "El archivo 'prueba' ha sido enviado");
                     ListView lista = principal.lstNotificaciones;
                     for (int i = 0; i < 50 && lista.Items.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }

@@ -58,16 +58,19 @@ namespace TorbeNex.Clases
             }
             catch (Exception ex)
             {
-                // A failure here calls Write again on the same file, so a lasting fault keeps
-                // recursing.
-                Write(System.Reflection.MethodBase.GetCurrentMethod(), ex.ToString());
+                // The log itself failed, so the error goes to the trace listeners instead of
+                // Log.txt.
+                System.Diagnostics.Trace.WriteLine(ex.ToString());
             }
 
             finally
             {
-                // If the StreamWriter constructor threw, sw is null and this line throws.
-                sw.Dispose();
-                sw.Close();
+                // sw is null when the StreamWriter constructor threw.
+                if (sw != null)
+                {
+                    sw.Dispose();
+                    sw.Close();
+                }
             }
         }
     }
@@ -141,7 +144,11 @@ namespace TorbeNex.Clases
                     }
                 }
                 else
-                    return Convert.ToBase64String(getByteArrayContenidoArchivo(Ruta));
+                {
+                    // Null when the PDF could not be read, as for the other files.
+                    byte[] Contenido = getByteArrayContenidoArchivo(Ruta);
+                    return Contenido == null ? null : Convert.ToBase64String(Contenido);
+                }
             }
             else
                 return null;

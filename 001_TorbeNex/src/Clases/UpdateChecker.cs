@@ -54,17 +54,17 @@ namespace TorbeNex.Clases
         }
 
         //Get the error status
-        private bool Error
+        public bool Error
         {
             get { return error; }
-            set { error = value; }
+            private set { error = value; }
         }
 
         //Get the error message
-        private string Message
+        public string Message
         {
             get { return message; }
-            set { message = value; }
+            private set { message = value; }
         }
 
         //Let's fill the variables now

@@ -49,17 +49,25 @@ namespace TorbeNex.Clases
             }
         }
 
+        /// <summary>
+        /// The file is shared by every user, so the password is kept encrypted for the current
+        /// user (DPAPI). A value that this user cannot decrypt reads as empty.
+        /// </summary>
         public static String Password
         {
             get
             {
                 if (Config.AppSettings.Settings["Password"] == null)
                     Config.AppSettings.Settings.Add("Password", "");
-                return Config.AppSettings.Settings["Password"].Value;
+                try
+                {
+                    return System.Text.Encoding.UTF8.GetString(System.Security.Cryptography.ProtectedData.Unprotect(Convert.FromBase64String(Config.AppSettings.Settings["Password"].Value), null, System.Security.Cryptography.DataProtectionScope.CurrentUser));
+                }
+                catch { return ""; }
             }
             set
             {
-                Config.AppSettings.Settings["Password"].Value = value;
+                Config.AppSettings.Settings["Password"].Value = Convert.ToBase64String(System.Security.Cryptography.ProtectedData.Protect(System.Text.Encoding.UTF8.GetBytes(value), null, System.Security.Cryptography.DataProtectionScope.CurrentUser));
                 Save();
             }
         }

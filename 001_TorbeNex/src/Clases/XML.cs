@@ -163,10 +163,8 @@ namespace TorbeNex.Clases
                 }
                 catch (Exception err)
                 {
-                    // This loop checks err but assigns ex, so an inner exception on err never ends
-                    // it.
                     while (err.InnerException != null)
-                        ex = err.InnerException;
+                        err = err.InnerException;
 
                     Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), ex.ToString(), dirPath);
 

@@ -27,6 +27,11 @@ namespace TorbeNex.Controles
         static Image emptyImage;
 
         /// <summary>
+        /// Tahoma Bold 8, the font of the text over the bar; one instance shared by every cell.
+        /// </summary>
+        static Font fuenteBarra = new Font("Tahoma", 8.0f, FontStyle.Bold);
+
+        /// <summary>
         /// Color de la barra de calor
         /// </summary>
         private Color barColor;
@@ -41,7 +46,7 @@ namespace TorbeNex.Controles
         }
 
         /// <summary>
-        /// Values must be int because Paint casts the value directly.
+        /// A value that is empty or not an int is painted as 0.
         /// </summary>
         public DataGridViewProgressCell()
         {
@@ -80,8 +85,9 @@ namespace TorbeNex.Controles
             DataGridViewElementStates cellState, object value, object formattedValue, string errorText,
             DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
-            // A null or non-int value throws here, for example on the new-row line.
-            int progressVal = (int)value;
+            // An empty or non-int value, as on the new-row line, is painted as 0.
+            int progressVal;
+            int.TryParse(Convert.ToString(value), out progressVal);
 
             //porcentaje al que queremos la barra de calor
             float percentage = ((float)progressVal / 100.0f);
@@ -105,8 +111,10 @@ namespace TorbeNex.Controles
             float textLocationX = cellBounds.X;
             float textLocationY = cellBounds.Y;
 
-            float textWidth = TextRenderer.MeasureText(progressVal.ToString() + "%", cellStyle.Font).Width;
-            float textHeigh = TextRenderer.MeasureText(progressVal.ToString() + "%", cellStyle.Font).Height;
+            // The text is measured in the font it is drawn with: the bar's font above zero.
+            Font fuenteTexto = percentage > 0 ? fuenteBarra : cellStyle.Font;
+            float textWidth = TextRenderer.MeasureText(progressVal.ToString() + "%", fuenteTexto).Width;
+            float textHeigh = TextRenderer.MeasureText(progressVal.ToString() + "%", fuenteTexto).Height;
 
             // Other alignments leave the text at the cell's top-left corner.
             switch (cellStyle.Alignment)
@@ -158,11 +166,12 @@ namespace TorbeNex.Controles
                 barBrush = new System.Drawing.Drawing2D.LinearGradientBrush(cellBar, Color.White, BarColor, System.Drawing.Drawing2D.LinearGradientMode.Vertical);
 
                 //establecemos el font a Tahoma Bold 8
-                cellStyle.Font = new Font("Tahoma", 8.0f, FontStyle.Bold);
+                cellStyle.Font = fuenteBarra;
 
 
 
                 g.FillRectangle(barBrush, cellBar);
+                barBrush.Dispose();
                 g.DrawRectangle(Pens.DimGray, cellBar);
 
                 //escribimos el texto
@@ -171,15 +180,19 @@ namespace TorbeNex.Controles
             else
             {
                 //detectamos si la celda esta seleccionada
-                if (DataGridView.CurrentRow.Index == rowIndex)
+                if (DataGridView.CurrentRow != null && DataGridView.CurrentRow.Index == rowIndex)
                 {
-                    g.DrawString(progressVal.ToString() + "%", cellStyle.Font, new SolidBrush(cellStyle.SelectionForeColor), cellBounds.X + 6, cellBounds.Y + 2);
+                    using (Brush selectionForeColorBrush = new SolidBrush(cellStyle.SelectionForeColor))
+                        g.DrawString(progressVal.ToString() + "%", cellStyle.Font, selectionForeColorBrush, cellBounds.X + 6, cellBounds.Y + 2);
                 }
                 else
                 {
                     g.DrawString(progressVal.ToString() + "%", cellStyle.Font, foreColorBackgroundBrush, cellBounds.X + 6, cellBounds.Y + 2);
                 }
             }
+
+            backColorBackgroundBrush.Dispose();
+            foreColorBackgroundBrush.Dispose();
 
 
 

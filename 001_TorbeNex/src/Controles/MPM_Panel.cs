@@ -8,10 +8,16 @@ namespace TorbeNex.Controles
     {
         public MPM_Panel()
         {
-            // The name is still empty at construction, so the label starts with empty text.
+            // The name is still empty at construction; OnCreateControl puts it in the label.
             Label label = new Label();
             label.Text = this.Name;
             this.Controls.Add(label);
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            this.Controls[0].Text = this.Name;
         }
     }
 }

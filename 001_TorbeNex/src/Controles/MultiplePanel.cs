@@ -52,6 +52,8 @@ namespace TorbeNex.Controles
             Panels.Add(pState);
             Controls.Add(pState);
             pState.Show();
+            // Controls.Add puts the new panel at the back; it must come to the front to be seen.
+            pState.BringToFront();
             ActualizarLista();
         }
 

@@ -26,7 +26,7 @@ namespace EvriRia.Clases
             //Si esta tildado el crear carpeta respuestas lo hace
             ruta = (AppConfig.CarpetaRespuestas && !ruta.Contains(@"\Respuestas")) ? ruta + @"\Respuestas" : ruta;
             // Si esta tildado el de crear carpeta aduana lo hace
-            ruta = (AppConfig.CarpetaAduana && !ruta.Contains(@"\" + tmpArchivo.Aduana)) ? ruta + @"\" + tmpArchivo.Aduana : ruta;
+            ruta = (AppConfig.CarpetaAduana && !ruta.EndsWith(@"\" + tmpArchivo.Aduana)) ? ruta + @"\" + tmpArchivo.Aduana : ruta;
 
             try
             {
@@ -113,9 +113,10 @@ namespace EvriRia.Clases
             tmpArchivo.Respuesta_CAAAREM_fecha = (RC.ArchivoFechaRespuesta != null) ? RC.ArchivoFechaRespuesta : tmpArchivo.Respuesta_CAAAREM_fecha;
             tmpArchivo.Respuesta_Aduanas_fecha = (RA.ArchivoFechaRespuesta != null) ? RA.ArchivoFechaRespuesta : tmpArchivo.Respuesta_Aduanas_fecha;
 
-            // The flag from the association reply is the default; the checks below replace it for
-            // their file types, judging from the customs reply content.
-            tmpArchivo.ConError = (RC.ConError == "0") ? false : true;
+            // The flag from the association reply is the default, and without one the stored flag
+            // stays; the checks below replace it for their file types, judging from the customs
+            // reply content.
+            tmpArchivo.ConError = (RC.ConError != null) ? RC.ConError != "0" : tmpArchivo.ConError;
 
             if (tmpArchivo.Tipo_archivo == "bancos")
             {

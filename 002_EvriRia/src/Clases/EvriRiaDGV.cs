@@ -51,10 +51,13 @@ namespace EvriRia.Clases
             set { dn = value; }
         }
 
+        /// <summary>
+        /// The menu is built again on a change, so its column checks follow this grid's list.
+        /// </summary>
         public TipoGrid Tipo
         {
             get { return dp; }
-            set { dp = value; }
+            set { dp = value; ContexMenu.Items.Clear(); LlenarMenu(); }
         }
 
         private List<string[]> ListaColumnas
@@ -175,8 +178,9 @@ namespace EvriRia.Clases
         {
             base.OnCellDoubleClick(e);
 
-            // The bound item is cast to DBArchivo, so the DataSource must hold Archivo objects.
-            DBArchivo row = (DBArchivo)CurrentRow.DataBoundItem;
+            // The bound item is cast to DBArchivo, so the DataSource must hold Archivo objects. A grid
+            // without rows has no current row.
+            DBArchivo row = CurrentRow == null ? null : (DBArchivo)CurrentRow.DataBoundItem;
             if (row != null)
             {
                 if (!string.IsNullOrEmpty(row.Nombre_archivo) || !string.IsNullOrEmpty(row.Respuesta_CAAAREM) || !string.IsNullOrEmpty(row.Respuesta_Aduanas))
@@ -349,8 +353,11 @@ namespace EvriRia.Clases
         private void bwTablaArchivos_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // This runs back on the UI thread, where binding the result triggers
-            // OnDataBindingComplete.
-            DataSource = (List<DBArchivo>)e.Result;
+            // OnDataBindingComplete. A failed load keeps the rows shown and reports its error.
+            if (e.Error == null)
+                DataSource = (List<DBArchivo>)e.Result;
+            else
+                Notifications.Add(NotificationType.Error, "No se pudo cargar el historial. " + e.Error.Message);
             ((TabPage)Parent).Cursor = Cursors.Default;
         }
 
@@ -372,8 +379,8 @@ namespace EvriRia.Clases
             }
         }
         /// <summary>
-        /// This is called from the constructor, so Tipo still holds its default value when the
-        /// column check states are read from AppConfig.
+        /// This is called from the constructor, with Tipo at its default value, and again when Tipo
+        /// is set, so the column check states come from this grid's list in AppConfig.
         /// </summary>
         private void LlenarMenu()
         {

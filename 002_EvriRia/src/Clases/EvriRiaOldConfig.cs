@@ -57,9 +57,9 @@ namespace EvriRia.Clases
 
         public bool UsuarioLogin
         {
-            // A missing key returns "", and bool.Parse then throws. Only "True"/"False" (any case)
-            // parse.
-            get { return bool.Parse(this.getConfig("UsuarioLogin")); }   
+            // A missing key returns "", which reads as false, as does any text other than
+            // "True"/"False" (any case).
+            get { bool login; bool.TryParse(this.getConfig("UsuarioLogin"), out login); return login; }   
             // bool.ToString writes "True"/"False", which the getter parses back.
             set { this.setConfig("UsuarioLogin", value.ToString()); }
         }
@@ -84,10 +84,9 @@ namespace EvriRia.Clases
         {
             try
             {
-                // The indexer returns null for an unknown key, so this throws. The exception is
-                // swallowed, which means setConfig only updates existing keys and never adds new
-                // ones.
-                settings[Key].Value = Value;
+                // The indexer returns null for an unknown key, which is then added.
+                if (settings[Key] == null) settings.Add(Key, Value);
+                else settings[Key].Value = Value;
                 // Save writes only the modified section back to the mapped file. RefreshSection
                 // then makes later reads see the new value.
                 config.Save(System.Configuration.ConfigurationSaveMode.Modified);

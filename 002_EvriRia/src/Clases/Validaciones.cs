@@ -74,15 +74,15 @@ namespace EvriRia.Clases
         public static void SetTipoArchivo(ref Archivo tmpArchivo)
         {
             // Order matters, because matching is by substring and the first hit wins. "pdf" beats
-            // "cove", and "ped" beats "pedcom" and "r1ped", so a name containing "r1pedcom" ends
-            // up with SubTipo "ped".
+            // "cove", and each longer token comes before the shorter ones it holds, so a name
+            // containing "r1pedcom" ends up with SubTipo "r1pedcom", not "ped".
             List<String> arrTipo = new List<string>{"pdf",//COVE_PDF
                                                     "cove",//COVE_XML
-                                                    "ped","muf","r1ped",
-                                                    "pedcom","r1pedcom",
-                                                    "cc","r1cc","ban",
+                                                    "r1pedcom","pedcom",
+                                                    "r1ped","noped","ped","muf",
+                                                    "r1cc","cc","ban",
                                                     "sag","aviso","bod",
-                                                    "noped","con","recf",
+                                                    "con","recf",
                                                     "aes",
                                                     "jpeg","jpg","jpe","png","gif","bmp"};
             foreach (String tipo in arrTipo)

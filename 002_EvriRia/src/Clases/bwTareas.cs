@@ -246,8 +246,9 @@ namespace EvriRia.Clases
         void serv_getDiaJulianoCompleted(object sender, getDiaJulianoCompletedEventArgs e)
         {
             // Runs when the async call completes and overwrites the shared julian day that the
-            // file scan filters on.
-            AppConfig.DiaJuliano = e.Result;
+            // file scan filters on. A failed or cancelled call has no result and keeps the day.
+            if (e.Error == null && !e.Cancelled)
+                AppConfig.DiaJuliano = e.Result;
         }
 
         public void GetDiaJuliano()

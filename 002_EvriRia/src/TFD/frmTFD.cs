@@ -349,16 +349,13 @@ namespace EvriRia.TFD
                                 File.WriteAllText(txtFilePathOut, acuse.xml);
                             }
 
-                            // Danger notifications are shown only to the support user (see
-                            // Notifications_AddNotification_TFD), so regular users do not see this
-                            // result.
-                            Notifications.Add(NotificationType.Danger, Path.GetFileName(xmlPath) + " : " + acuse.CodEstatus);
+                            Notifications.Add(NotificationType.Ok, Path.GetFileName(xmlPath) + " : " + acuse.CodEstatus);
                         }
                         else
                         {
                             foreach (Incidencia incidencia in acuse.Incidencias)
                             {
-                                Notifications.Add(NotificationType.Danger, incidencia.MensajeIncidencia);
+                                Notifications.Add(NotificationType.Error, incidencia.MensajeIncidencia);
                             }
 			            }
                         }
@@ -372,7 +369,7 @@ namespace EvriRia.TFD
                     }
                     else
                     {
-                        Notifications.Add(NotificationType.Danger, "El archivo '"+xmlPath+"' ya cuenta con timbre.");
+                        Notifications.Add(NotificationType.Alert, "El archivo '"+xmlPath+"' ya cuenta con timbre.");
                     }
                 }
                 else
@@ -382,7 +379,7 @@ namespace EvriRia.TFD
                     // overwritten.
                     string errLogPath = Path.ChangeExtension(xmlPath, ".err");
                     File.WriteAllLines(errLogPath, ListaErroresValidacionXML);
-                    Notifications.Add(NotificationType.Danger, "El archivo xml está mal formado, favor de consultar el archivo '" + errLogPath + "' para más información");
+                    Notifications.Add(NotificationType.Alert, "El archivo xml está mal formado, favor de consultar el archivo '" + errLogPath + "' para más información");
                 }
             }
         }
@@ -405,7 +402,7 @@ namespace EvriRia.TFD
             if (StampBW.CancellationPending)
             {
                 e.Cancel = true;
-                Notifications.Add(NotificationType.Danger, "Operación cancelada");
+                Notifications.Add(NotificationType.Alert, "Operación cancelada");
             }
             else
             {
@@ -421,13 +418,12 @@ namespace EvriRia.TFD
                         // are still sent.
                         if (getUUID_StatusCode_result != "201") //diferente de Cancelado
                         {
-                            // For status 501 or 708, the receipt is fetched for this UUID and the
-                            // whole handler returns. Remaining UUIDs in the selection are not
-                            // processed, and no batch cancel is sent.
+                            // For status 501 or 708, the receipt is fetched for this UUID instead,
+                            // and the rest of the selection goes on to the batch cancel.
                             if (getUUID_StatusCode_result == "501" || getUUID_StatusCode_result == "708")
                             {
                                 getReceipt(uuid);
-                                return;
+                                continue;
                             }
                             uuidsPreCancel.Add(uuid);
                         }
@@ -473,13 +469,13 @@ namespace EvriRia.TFD
                                     result.Acuse = result.Acuse.Replace("&gt;", ">");
                                     string updateQuery = "UPDATE Facturas SET TFD_Acuse = '" + EscaparSQL(result.Acuse) + "', TFD_FechaCancelado = '" + DateTime.Parse(result.Fecha).ToString("yyyy-MM-dd HH:mm:ss") + "', TFD_statusCode = '" + EscaparSQL(f.EstatusUUID) + "', TFD_statusCodeDesc = '" + CancelStatusCodeToMsg(f.EstatusUUID) + "', TFD_conIncidencias = false, TFD_incidencias = '', Cancelada = true WHERE TFD_UUID = '" + EscaparSQL(f.UUID) + "'";
                                     Conexion.Query(updateQuery);
-                                    Notifications.Add(NotificationType.Danger, "UUID: " + f.UUID + " | Mensaje: " + CancelStatusCodeToMsg(f.EstatusUUID));
+                                    Notifications.Add(NotificationType.Ok, "UUID: " + f.UUID + " | Mensaje: " + CancelStatusCodeToMsg(f.EstatusUUID));
                                 }
                             }
                         }
                         else if (!string.IsNullOrEmpty(result.CodEstatus))
                         {
-                            Notifications.Add(NotificationType.Danger, result.CodEstatus);
+                            Notifications.Add(NotificationType.Error, result.CodEstatus);
                         }
                         else
                         {
@@ -505,12 +501,12 @@ namespace EvriRia.TFD
                     }
                     else
                     {
-                        Notifications.Add(NotificationType.Danger, "Por favor, selecciona 1 o varias facturas que no esten previamente cenceladas.");
+                        Notifications.Add(NotificationType.Alert, "Por favor, selecciona 1 o varias facturas que no esten previamente cenceladas.");
                     }
                 }
                 else
                 {
-                    Notifications.Add(NotificationType.Danger, "Por favor, selecciona 1 o varias facturas para cancelar.");
+                    Notifications.Add(NotificationType.Alert, "Por favor, selecciona 1 o varias facturas para cancelar.");
                 }
             }
         }
@@ -545,9 +541,9 @@ namespace EvriRia.TFD
                 ReceiptResult rr = getReceiptResp.get_receiptResult;
                 // The receipt arrives with escaped angle brackets. It must be unescaped before
                 // XmlReader can find the EstatusUUID element, and that is also the form stored in
-                // TFD_Acuse.
-                rr.receipt = rr.receipt.Replace("&lt;", "<");
-                rr.receipt = rr.receipt.Replace("&gt;", ">");
+                // TFD_Acuse. A failed request may bring no receipt.
+                rr.receipt = rr.receipt?.Replace("&lt;", "<");
+                rr.receipt = rr.receipt?.Replace("&gt;", ">");
                 if (rr.success == true)
                 {
                     using (XmlReader reader = XmlReader.Create(new StringReader(rr.receipt)))
@@ -572,16 +568,15 @@ namespace EvriRia.TFD
                             string updateQuery = "UPDATE Facturas SET TFD_statusCode = '" + EscaparSQL(estatusUUID) + "', TFD_statusCodeDesc = '" + CancelStatusCodeToMsg(estatusUUID) + "', TFD_incidencias = '" + EscaparSQL(error) + "', TFD_conIncidencias = true WHERE TFD_UUID = '" + EscaparSQL(rr.uuid) + "'";
                             Conexion.Query(updateQuery);
                         }
-                        Notifications.Add(NotificationType.Danger, "UUID: " + UUID + " | Mensaje: " + CancelStatusCodeToMsg(estatusUUID));
+                        Notifications.Add(estatusUUID.Trim() == "201" ? NotificationType.Ok : NotificationType.Error, "UUID: " + UUID + " | Mensaje: " + CancelStatusCodeToMsg(estatusUUID));
                     }   
                 }
                 else
                 {
-                    // success is nullable. Only null produces a notification, while an explicit
-                    // false passes with no feedback.
-                    if (rr.success == null)
+                    // success is nullable; null and an explicit false both report the error.
+                    if (rr.success != true)
                     {
-                        Notifications.Add(NotificationType.Danger, "UUID: " + UUID + " | Mensaje: " + rr.error);
+                        Notifications.Add(NotificationType.Error, "UUID: " + UUID + " | Mensaje: " + rr.error);
                     }
                 }
 
@@ -649,7 +644,15 @@ namespace EvriRia.TFD
             settings.ValidationEventHandler += new ValidationEventHandler(settings_ValidationEventHandler);
             using (XmlReader reader = XmlReader.Create(stringReaderXML, settings))
             {
-                while (reader.Read()) ;
+                // A file that is not well-formed XML gets its parse error listed like the others.
+                try
+                {
+                    while (reader.Read()) ;
+                }
+                catch (XmlException ex)
+                {
+                    ListaErroresValidacionXML.Add(string.Format("Linea: {0}, Posición: {1} \"{2}\"", ex.LineNumber, ex.LinePosition, ex.Message));
+                }
             }
         } //ValidarXML
         private void settings_ValidationEventHandler(object sender, ValidationEventArgs e)
@@ -839,14 +842,18 @@ namespace EvriRia.TFD
                     if (!(akp is RsaPrivateCrtKeyParameters))
                         MessageBox.Show("Contraseña de archivo .Key invalida");
 
-                    Pkcs8Generator pkcs8 = new Pkcs8Generator(akp, Pkcs8Generator.PbeSha1_RC4_128);
-                    // File.OpenWrite does not truncate, so a longer existing .pem file keeps its
-                    // trailing bytes.
-                    BinaryWriter pkcs8writer = new BinaryWriter(File.OpenWrite(KeyFilePath + ".pem"));
-
-                    pkcs8writer.Write(pkcs8.Generate().Content);
-                    pkcs8writer.Flush();
-                    pkcs8writer.Close();
+                    // The export is encrypted with the .key password, under the strongest scheme
+                    // that Pkcs8Generator offers (3DES) instead of RC4.
+                    Pkcs8Generator pkcs8 = new Pkcs8Generator(akp, Pkcs8Generator.PbeSha1_3DES);
+                    pkcs8.Password = PK_Password.ToCharArray();
+                    // File.Create truncates an existing .pem file, and the using closes it even
+                    // when Generate throws.
+                    using (BinaryWriter pkcs8writer = new BinaryWriter(File.Create(KeyFilePath + ".pem")))
+                    {
+                        pkcs8writer.Write(pkcs8.Generate().Content);
+                        pkcs8writer.Flush();
+                        pkcs8writer.Close();
+                    }
                     MessageBox.Show("Archivo " + KeyFilePath + ".pem creado");
                 }
                 catch(Exception ex) { System.Windows.Forms.MessageBox.Show(ex.Message); }        

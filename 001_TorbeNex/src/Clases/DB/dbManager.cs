@@ -26,9 +26,10 @@ namespace TorbeNex.Clases.DB
         /// <summary>
         /// Ejecuta la consulta. Un SELECT regresa sus filas en RecordSet; cualquier otra regresa en
         /// Mensaje la cantidad de filas afectadas. Si falla, Error es true, Mensaje trae el error
-        /// (que queda en el log) y RecordSet es null.
+        /// (que queda en el log) y RecordSet es null. Los Parametros toman, en orden, el lugar de
+        /// cada ? del SQL; null se guarda como NULL.
         /// </summary>
-        public Response Query(string sql)
+        public Response Query(string sql, params object[] Parametros)
         {
             string inicio = sql.TrimStart();
             TipoQuery tipo = inicio.StartsWith("SELECT", StringComparison.OrdinalIgnoreCase) ? TipoQuery.ExecuteReader : TipoQuery.ExecuteQuery;
@@ -38,6 +39,8 @@ namespace TorbeNex.Clases.DB
                 {
                     conexion.Open();
                     OleDbCommand comando = new OleDbCommand(sql, conexion);
+                    foreach (object parametro in Parametros)
+                        comando.Parameters.AddWithValue("", parametro ?? DBNull.Value);
                     if (tipo == TipoQuery.ExecuteReader)
                     {
                         DataTable tabla = new DataTable();

@@ -43,9 +43,9 @@ namespace EvriRia.Clases.Data
                 // a wrapper message.
                 for (; ex.InnerException != null; ex = ex.InnerException) { }
                 MessageBox.Show(ex.Message, "Error al crear el directorio de la aplicación", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                // Returning here leaves TablaRutas and campos null, so any later call on this
-                // instance that reads Campos or maps rows will fail.
-                return;
+                // The caller gets the error itself, not an instance whose TablaRutas and campos
+                // are null.
+                throw;
             }
 
             bool finalizado = true;
@@ -291,10 +291,9 @@ namespace EvriRia.Clases.Data
             string Respuesta_CAAAREM_fecha, string Respuesta_Aduanas_fecha, string Tipo_transmision, string ConError, string Ruta, string Origen, string Aduana,
             string Justificado, string SubTipo, string IntentosRespuesta, string Porcentaje)
         {
-            // Falls back to update only when the select returns more than one row. A single
-            // matching row still leads to a new insert.
+            // An ID that already has its row is updated instead of inserted again.
             Response s = select();
-            if (!s.Error && s.RecordSet.Rows.Count > 1)
+            if (!s.Error && s.RecordSet.Rows.Count >= 1)
                 return update(Nombre_archivo, Finalizado, Usuario_transmitio, Idra, Respuesta_CAAAREM, Respuesta_Aduanas,
                     Tipo_archivo, Año, Dia_juliano, Respuesta_CAAAREM_fecha, Respuesta_Aduanas_fecha, Tipo_transmision, ConError, Ruta, Origen, Aduana, Justificado, SubTipo, IntentosRespuesta, Porcentaje);
 

@@ -135,22 +135,24 @@ namespace EvriRia.Clases.Data
                                                     string TFD_incidencias, string TFD_conIncidencias, string TFD_Acuse, 
                                                     string TFD_FechaCancelado)
         {
-            // Every stamping column is overwritten, including with empty strings. The date
-            // arguments are text inside quotes, so Jet must be able to convert them to DATETIME.
+            // Every stamping column is overwritten, including with empty strings. The values go as
+            // parameters, in the order of the ? marks; Jet must be able to convert the date text
+            // to DATETIME, and an empty date, which it cannot, is stored as NULL.
             string sql = "UPDATE " + Tabla + " " +
-                                       "SET TFD_FechaTimbrado = '" + Escapar(TFD_FechaTimbrado) + "', " +
-                                       "TFD_UUID = '" + Escapar(TFD_UUID) + "', " +
-                                       "TFD_noCertificadoSAT = '" + Escapar(TFD_noCertificadoSAT) + "', " +
-                                       "TFD_selloSAT = '" + Escapar(TFD_selloSAT) + "', " +
-                                       "TFD_statusCode = '" + Escapar(TFD_statusCode) + "', " +
-                                       "TFD_statusCodeDesc = '" + Escapar(TFD_statusCodeDesc) + "', " +
-                                       "TFD_incidencias = '" + Escapar(TFD_incidencias) + "', " +
-                                       "TFD_conIncidencias = " + TFD_conIncidencias + ", " +
-                                       "TFD_Acuse = '" + Escapar(TFD_Acuse) + "', " +
-                                       "TFD_FechaCancelado = '" + Escapar(TFD_FechaCancelado) + "' " +
+                                       "SET TFD_FechaTimbrado = ?, " +
+                                       "TFD_UUID = ?, " +
+                                       "TFD_noCertificadoSAT = ?, " +
+                                       "TFD_selloSAT = ?, " +
+                                       "TFD_statusCode = ?, " +
+                                       "TFD_statusCodeDesc = ?, " +
+                                       "TFD_incidencias = ?, " +
+                                       "TFD_conIncidencias = ?, " +
+                                       "TFD_Acuse = ?, " +
+                                       "TFD_FechaCancelado = ? " +
                                        "WHERE ID = " + Id;
             
-            return Query(sql);
+            return Query(sql, Fecha(TFD_FechaTimbrado), TFD_UUID, TFD_noCertificadoSAT, TFD_selloSAT, TFD_statusCode,
+                         TFD_statusCodeDesc, TFD_incidencias, TFD_conIncidencias, TFD_Acuse, Fecha(TFD_FechaCancelado));
         }
 
         public TorbeNex.Clases.Response delete()
@@ -181,6 +183,12 @@ namespace EvriRia.Clases.Data
             // Doubles each single quote so the value stays inside its SQL literal, e.g. O'Neil
             // becomes O''Neil. Null stays null, and concatenating it gives '' in the query.
             return valor == null ? null : valor.Replace("'", "''");
+        }
+
+        private static object Fecha(string valor)
+        {
+            // An empty date parameter is NULL, e.g. the cancel date of an invoice not cancelled.
+            return string.IsNullOrEmpty(valor) ? (object)DBNull.Value : valor;
         }
         #endregion
     }

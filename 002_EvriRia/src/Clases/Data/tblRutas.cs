@@ -154,8 +154,7 @@ namespace EvriRia.Clases.Data
         }
 
         /// <summary>
-        /// Works as an upsert. An existing ID is updated, and otherwise a new row is inserted with
-        /// ActivaOut always true, whatever was passed in.
+        /// Works as an upsert. An existing ID is updated, and otherwise a new row is inserted.
         /// </summary>
         private Response insert(String Descripcion, String ActivaOut, String RutaOut, String ActivaIn, String RutaIn)
         {
@@ -169,8 +168,9 @@ namespace EvriRia.Clases.Data
             else
             {
                 // Empty text and "False", an unticked CheckBox, count as inactive.
+                Boolean activOut = ActivaOut != "" && ActivaOut != false.ToString();
                 Boolean activIn = ActivaIn != "" && ActivaIn != false.ToString();
-                SQL = "INSERT INTO " + Tabla + "(Descripcion,ActivaOut,RutaOut,ActivaIn,RutaIn) VALUES ('" + Escapar(Descripcion) + "'," + true + ",'" + Escapar(RutaOut) + "'," + activIn + ",'" + Escapar(RutaIn) + "')";
+                SQL = "INSERT INTO " + Tabla + "(Descripcion,ActivaOut,RutaOut,ActivaIn,RutaIn) VALUES ('" + Escapar(Descripcion) + "'," + activOut + ",'" + Escapar(RutaOut) + "'," + activIn + ",'" + Escapar(RutaIn) + "')";
                 return Query(SQL);
             }
         }

@@ -53,17 +53,16 @@ namespace EvriRia.Clases.Transmisores
                     TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ServerError, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex2.Message);
                 }
 
-                // These are set before the response is checked, so they are set even when the call
-                // failed or returned an error code.
-                tmpArchivo.Finalizado = true;
-                tmpArchivo.Porcentaje = 100;
-                
                 EvriRia.Clases.Data.tblArchivos tmpArchivos = new EvriRia.Clases.Data.tblArchivos(TorbeNex.Clases.DB.DBInfo.EvriRiaConnectionString);
 
                 // Only 9600 records the file. An empty or unlisted code produces no notification.
                 switch (response)
                 {
                     case "9600":
+                        // Only a stored file is finished; after a failed call or an error code it
+                        // stays pending, to be sent again.
+                        tmpArchivo.Finalizado = true;
+                        tmpArchivo.Porcentaje = 100;
                         tmpArchivos.xml(TorbeNex.Clases.XML.CrearXML(tmpArchivo, "insert"));
                         TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.FileSent, tmpArchivo.Nombre_archivo + " : Ha sido ingresado");
                         break;
@@ -86,8 +85,8 @@ namespace EvriRia.Clases.Transmisores
                     if (!Directory.Exists(carpetaSalida))
                         Directory.CreateDirectory(carpetaSalida);
 
-                    // For example, COVE1.xml gives COVE1.err.
-                    string archivoErr = tmpArchivo.Nombre_archivo.Replace(Path.GetExtension(tmpArchivo.Nombre_archivo), ".err");
+                    // For example, COVE1.xml gives COVE1.err, and a name without extension gets one.
+                    string archivoErr = Path.ChangeExtension(tmpArchivo.Nombre_archivo, ".err");
                     // An existing error file for the same name is overwritten.
                     File.WriteAllLines(carpetaSalida + "\\" + archivoErr, erroresXML_COVE);
 
@@ -139,7 +138,8 @@ namespace EvriRia.Clases.Transmisores
          }
 
         /// <summary>
-        /// Returns one line per schema error or warning; an empty list means the document passed.
+        /// Returns one line per schema error or warning, or the parse error of malformed XML; an
+        /// empty list means the document passed.
         /// </summary>
         private static List<string> ValidarXML_COVE(string FileName)
         {
@@ -148,9 +148,16 @@ namespace EvriRia.Clases.Transmisores
             string document = File.ReadAllText(FileName);
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            // Malformed XML throws an XmlException here, before schema validation, and it is not
-            // caught in this method.
-            doc.LoadXml(document.ToString());
+            // Malformed XML throws here, before schema validation; its error is the only one listed.
+            try
+            {
+                doc.LoadXml(document.ToString());
+            }
+            catch (XmlException ex)
+            {
+                erroresXML_COVE.Add(string.Format("Line: {0}, Position: {1} \"{2}\"", ex.LineNumber, ex.LinePosition, ex.Message));
+                return erroresXML_COVE;
+            }
 
             // Set a validation event handler.      
             XmlReaderSettings settings = new XmlReaderSettings();

@@ -99,9 +99,8 @@ namespace EvriRia.Clases.Transmisores
                 // output folder when none is set.
                 string path = tmpArchivo.Ruta.RutaIn != "" ? tmpArchivo.Ruta.RutaIn : tmpArchivo.Ruta.RutaOut + "\\Respuestas";
                 if(!Directory.Exists(path)) Directory.CreateDirectory(path);
-                // Replaces every occurrence of the extension text, not just the suffix. A name
-                // with no extension would make Replace throw on the empty string.
-                string NombreArchivo = tmpArchivo.Nombre_archivo.Replace(Path.GetExtension(tmpArchivo.Nombre_archivo), ".err");
+                // The extension becomes .err; a name without extension gets one.
+                string NombreArchivo = Path.ChangeExtension(tmpArchivo.Nombre_archivo, ".err");
                 File.WriteAllLines(path + "\\" + NombreArchivo, new String[] { respuesta });
                 Notifications.Add(NotificationType.FileSent, tmpArchivo.Nombre_archivo + " : Ha sido enviado");
             }
