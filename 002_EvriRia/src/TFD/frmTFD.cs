@@ -574,10 +574,7 @@ namespace EvriRia.TFD
                 else
                 {
                     // success is nullable; null and an explicit false both report the error.
-                    if (rr.success != true)
-                    {
-                        Notifications.Add(NotificationType.Error, "UUID: " + UUID + " | Mensaje: " + rr.error);
-                    }
+                    Notifications.Add(NotificationType.Error, "UUID: " + UUID + " | Mensaje: " + rr.error);
                 }
 
             }
