@@ -1,5 +1,5 @@
 // Stand-in de los servicios de timbrado y cancelación de Finkok (SOAP document/literal, con la
-// forma de los proxies de 002_EvriRia/src/Finkok). Cada respuesta sale de lo que se le envió y de
+// forma de los proxies de EvriRia/Finkok). Cada respuesta sale de lo que se le envió y de
 // lo que guardó:
 // - stamp agrega al Comprobante un Complemento con un TimbreFiscalDigital nuevo (UUID, fecha y un
 //   sello que es el SHA-256 del documento); un XML que ya trae un TimbreFiscalDigital se rechaza
