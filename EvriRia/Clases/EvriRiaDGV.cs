@@ -27,8 +27,8 @@ namespace EvriRia.Clases
     {
         private BackgroundWorker bwTablaArchivos;
         private ContextMenuStrip ContexMenu;
-        private string dn;
-        private TipoGrid dp;
+        private string tipoArchivo;
+        private TipoGrid tipo;
         private string fecha1;
         private string fecha2;
 
@@ -47,8 +47,8 @@ namespace EvriRia.Clases
 
         public string TipoArchivo
         {
-            get { return dn; }
-            set { dn = value; }
+            get { return tipoArchivo; }
+            set { tipoArchivo = value; }
         }
 
         /// <summary>
@@ -56,8 +56,8 @@ namespace EvriRia.Clases
         /// </summary>
         public TipoGrid Tipo
         {
-            get { return dp; }
-            set { dp = value; ContexMenu.Items.Clear(); LlenarMenu(); }
+            get { return tipo; }
+            set { tipo = value; ContexMenu.Items.Clear(); LlenarMenu(); }
         }
 
         private List<string[]> ListaColumnas

@@ -284,17 +284,17 @@ namespace EvriRia.Clases
                 return false;
             else
             {
-                String Aduana = NombreArchivo.Substring(0, 4);
-                String PV = NombreArchivo.Substring(5, 3);
-                String SC = NombreArchivo.Substring(9, 7);
+                String Patente = NombreArchivo.Substring(0, 4);
+                String Aduana = NombreArchivo.Substring(5, 3);
+                String Pedimento = NombreArchivo.Substring(9, 7);
 
                 // These length checks always pass once the length guard holds, since Substring
                 // returns exactly the requested length or throws.
-                if (Aduana.Length != 4) //AAAA
+                if (Patente.Length != 4) //AAAA
                     return false;
-                if (PV.Length != 3) //ppv
+                if (Aduana.Length != 3) //ppv
                     return false;
-                if (SC.Length != 7) //sxxxxxc
+                if (Pedimento.Length != 7) //sxxxxxc
                     return false;
                 return ((AppConfig.Archivos_COVE && Transmision) || !Transmision);
             }
@@ -307,15 +307,15 @@ namespace EvriRia.Clases
             if (NombreArchivo.Length < 16)
                 return false;
 
-            String Aduana = NombreArchivo.Substring(0, 4);
-            String PV = NombreArchivo.Substring(5, 3);
-            String SC = NombreArchivo.Substring(9, 7);
+            String Patente = NombreArchivo.Substring(0, 4);
+            String Aduana = NombreArchivo.Substring(5, 3);
+            String Pedimento = NombreArchivo.Substring(9, 7);
 
-            if (Aduana.Length != 4) //AAAA
+            if (Patente.Length != 4) //AAAA
                 return false;
-            if (PV.Length != 3) //ppv
+            if (Aduana.Length != 3) //ppv
                 return false;
-            if (SC.Length != 7) //sxxxxxc
+            if (Pedimento.Length != 7) //sxxxxxc
                 return false;
             return ((AppConfig.Archivos_Imagen && Transmision) || !Transmision);
         }
