@@ -101,9 +101,7 @@ namespace EvriRia.Clases
 
         private static void UpdateRespuestas(Archivo tmpArchivo, RespuestaCaaarem RC, RespuestaTransmision RA)
         {
-            String dbPath = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DB.DBInfo.EvriRia.Path + ";Jet OLEDB:Database Password = " + DB.DBInfo.EvriRia.Password;
-
-            tblArchivos tAR = new tblArchivos(dbPath);
+            tblArchivos tAR = new tblArchivos(DB.DBInfo.EvriRiaConnectionString);
 
             // A reply without a value keeps the stored one, so an update for one reply does not
             // erase the other's name or date.

@@ -24,15 +24,14 @@ namespace EvriRia.Clases
         public bwTareas()
         {
             //Inicializa los Objetos
-            string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DBInfo.EvriRia.Path + ";Jet OLEDB:Database Password = " + DBInfo.EvriRia.Password;
             // Cancellation is checked only once before the task starts, so a running task is not
             // interrupted.
             WorkerSupportsCancellation = true;
             WorkerReportsProgress = true;
             serv = new garvelixm3(WebServiceConfig.ServicioURL + WebServiceConfig.Token);
             serv.getDiaJulianoCompleted += serv_getDiaJulianoCompleted;
-            TablaArchivos = new tblArchivos(connectionString);
-            TablaRutas = new tblRutas(connectionString);
+            TablaArchivos = new tblArchivos(DBInfo.EvriRiaConnectionString);
+            TablaRutas = new tblRutas(DBInfo.EvriRiaConnectionString);
         }
 
         protected override void OnDoWork(DoWorkEventArgs e)

@@ -89,8 +89,7 @@ namespace EvriRia.Clases.Transmisores
                 tmpArchivo.Finalizado = true;
                 tmpArchivo.Porcentaje = 100;
 
-                string conn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DBInfo.EvriRia.Path + ";Jet OLEDB:Database Password = " + DBInfo.EvriRia.Password;
-                tblArchivos tb = new tblArchivos(conn);
+                tblArchivos tb = new tblArchivos(DBInfo.EvriRiaConnectionString);
                 // Recorded as an insert even when a row for this file may already exist.
                 tb.xml(XML.CrearXML(tmpArchivo, "insert"));
 

@@ -69,10 +69,7 @@ namespace EvriRia.Clases.Transmisores
                 Notifications.Add(NotificationType.ServerError, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex.Message);
             }
 
-            string Conexion = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DBInfo.EvriRia.Path + ";Jet OLEDB:Database Password = " + DBInfo.EvriRia.Password;
-
-
-            tblArchivos archivos = new tblArchivos(Conexion);
+            tblArchivos archivos = new tblArchivos(DBInfo.EvriRiaConnectionString);
 
             // If the call failed, Tipo_archivo keeps whatever value the file already had, and
             // tmpResultado stays empty.
