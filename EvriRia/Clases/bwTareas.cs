@@ -61,8 +61,7 @@ namespace EvriRia.Clases
                         result[2] = ListaDeArchivosATransmitir();
                         break;
                     case Tarea.Transmitir:
-                        List<Data.Archivo> tmpListaArchivos = (List<Data.Archivo>)param[2];
-                        Transmitir(tmpListaArchivos);
+                        Transmitir((List<Data.Archivo>)param[2]);
                         break;
                     case Tarea.Recibir:
                         Recibir();
@@ -72,11 +71,10 @@ namespace EvriRia.Clases
                         break;
                 }
                 stopWatch.Stop();
-                object exectutionTimer = stopWatch.Elapsed;
                 result[0] = tarea;
                 // Only minutes and seconds are shown, so a run of 1 h 2 min 5 s displays as
                 // "02:05".
-                string elapsedTime = String.Format("{0:00}:{1:00}", ((TimeSpan)exectutionTimer).Minutes, ((TimeSpan)exectutionTimer).Seconds);
+                string elapsedTime = String.Format("{0:00}:{1:00}", stopWatch.Elapsed.Minutes, stopWatch.Elapsed.Seconds);
                 result[1] = elapsedTime;
 
                 e.Result = result;
@@ -153,7 +151,7 @@ namespace EvriRia.Clases
                         }
                     }
                     //Progreso
-                    double rutasProcessed = ((double)rutaActual / (double)cantidadRutas);
+                    double rutasProcessed = ((double)rutaActual / cantidadRutas);
                     // Progress is reported after each route, including routes whose folder does
                     // not exist, so the bar still reaches 100.
                     int percentage = (int)Math.Round(rutasProcessed * 100);
@@ -203,7 +201,7 @@ namespace EvriRia.Clases
                 }
                 // Progress is the share of items done, rounded; with 3 files the reports are 33,
                 // 67 and 100.
-                double porcentaje = ((double)archivoActual / (double)cantidadArchivos);
+                double porcentaje = ((double)archivoActual / cantidadArchivos);
                 int percentage = (int)Math.Round(porcentaje * 100);
                 this.ReportProgress(percentage);
             }
@@ -221,7 +219,7 @@ namespace EvriRia.Clases
             {
                 archivoActual++;
                 DescargaRespuesta.Recibir(archivo);
-                double porcentaje = ((double)archivoActual / (double)cantidadArchivos);
+                double porcentaje = ((double)archivoActual / cantidadArchivos);
                 int percentage = (int)Math.Round(porcentaje * 100);
                 this.ReportProgress(percentage);
             }

@@ -151,14 +151,14 @@ namespace EvriRia.TFD
             InitializeComponent();
 
             this.FormText = "Timbre Fiscal Digital (TFD)";
-            this.CarpetaTFDOut = (AppConfig.TFDOut);
-            this.CarpetaTFDIn = (AppConfig.TFDIn);
-            this.KeyFilePath = (AppConfig.TFD_KeyFilePath);
-            this.CerFilePath = (AppConfig.TFD_CerFilePath);
-            this.Usuario = ("timbrado@empresa.example");
+            this.CarpetaTFDOut = AppConfig.TFDOut;
+            this.CarpetaTFDIn = AppConfig.TFDIn;
+            this.KeyFilePath = AppConfig.TFD_KeyFilePath;
+            this.CerFilePath = AppConfig.TFD_CerFilePath;
+            this.Usuario = "timbrado@empresa.example";
             this.PK_Password = AppConfig.PKPassword;
-            this.RFC_Solicitante = (AppConfig.TFD_RFCSolicitante);
-            this.UpdateFile = (AppConfig.TFD_UpdateFile);
+            this.RFC_Solicitante = AppConfig.TFD_RFCSolicitante;
+            this.UpdateFile = AppConfig.TFD_UpdateFile;
             
             Notifications.AddNotification += new EventHandler<NotificationEventArgs>(Notifications_AddNotification_TFD);
             ListaErroresValidacionXML = new List<string>();
@@ -182,14 +182,14 @@ namespace EvriRia.TFD
             if (System.Diagnostics.Debugger.IsAttached)
             {
                 Contraseña = "<FINKOK_DEMO_PASSWORD>";
-                ServicioStamp.Url = ("http://demo-facturacion.finkok.com/servicios/soap/stamp.wsdl");
-                ServicioCancel.Url = ("http://demo-facturacion.finkok.com/servicios/soap/cancel.wsdl");
+                ServicioStamp.Url = "http://demo-facturacion.finkok.com/servicios/soap/stamp.wsdl";
+                ServicioCancel.Url = "http://demo-facturacion.finkok.com/servicios/soap/cancel.wsdl";
             }
             else
             {
                 Contraseña = "<FINKOK_PASSWORD>";
-                ServicioStamp.Url = (AppConfig.TFD_URLTimbrado);
-                ServicioCancel.Url = (AppConfig.TFD_URLCancelacion);
+                ServicioStamp.Url = AppConfig.TFD_URLTimbrado;
+                ServicioCancel.Url = AppConfig.TFD_URLCancelacion;
             }
         }
 
@@ -335,7 +335,7 @@ namespace EvriRia.TFD
                             // successful stamp.
                             string query = "INSERT INTO Facturas (TFD_FechaTimbrado,TFD_UUID,TFD_noCertificadoSAT,TFD_selloSAT,TFD_statusCode,TFD_statusCodeDesc,TFD_conIncidencias,TFD_incidencias,XML,NombreArchivo,MD5) " +
                                             "VALUES ('" + fechaTimbrado + "','" + EscaparSQL(acuse.UUID) + "','" + EscaparSQL(acuse.NoCertificadoSAT) + "','" + EscaparSQL(acuse.SatSeal) + "','000','" + EscaparSQL(acuse.CodEstatus) + "',false,'','" + EscaparSQL(acuse.xml) + "','" + EscaparSQL(Path.GetFileName(xmlPath)) + "','" + EscaparSQL(MD5) + "')";
-                            Response d = Conexion.Query(query);
+                            Conexion.Query(query);
                             // With UpdateFile set, the source file is overwritten with the stamped
                             // XML. Otherwise a copy named "tfd_" plus the original name goes to
                             // CarpetaTFDIn, and getArchivosXML hides that prefix from the list.
@@ -456,9 +456,8 @@ namespace EvriRia.TFD
                         // response are left unchanged.
                         if (!string.IsNullOrEmpty(result.Acuse))
                         {
-                            foreach (Folio folio in result.Folios)
+                            foreach (Folio f in result.Folios)
                             {
-                                Folio f = folio;
                                 if (f.EstatusUUID == "201")
                                 {
                                     // The acuse arrives with escaped angle brackets and is
@@ -479,9 +478,8 @@ namespace EvriRia.TFD
                         }
                         else
                         {
-                            foreach (Folio folio in result.Folios)
+                            foreach (Folio f in result.Folios)
                             {
-                                Folio f = folio;
                                 string incidencia = "UUID: " + f.UUID + " | EstatusUUID: " + f.EstatusUUID;
                                 // Records the failure against the invoice row, keeping Cancelada
                                 // untouched and setting TFD_conIncidencias so the row shows it
@@ -673,7 +671,7 @@ namespace EvriRia.TFD
         {
             // COUNT(*) always returns one row, so indexing Rows[0] is valid whenever the query
             // succeeds.
-            string query = query = "SELECT COUNT(*) AS CUANTOS FROM Facturas WHERE MD5 = '" + EscaparSQL(MD5) + "'";
+            string query = "SELECT COUNT(*) AS CUANTOS FROM Facturas WHERE MD5 = '" + EscaparSQL(MD5) + "'";
             Response r = Conexion.Query(query);
             if (r.RecordSet.Rows[0]["CUANTOS"].ToString() == "0") { return false; } else { return true; }
         }

@@ -74,7 +74,7 @@ namespace TorbeNex.Clases
             foreach (Control control in Controles)
             {
                 //solo seleccionamos los controles con el tag pedido
-                if ((string)(control.Tag) == Tag)
+                if ((string)control.Tag == Tag)
                 {
                     if (control is TextBox)
                     {

@@ -90,7 +90,7 @@ namespace TorbeNex.Controles
             int.TryParse(Convert.ToString(value), out progressVal);
 
             //porcentaje al que queremos la barra de calor
-            float percentage = ((float)progressVal / 100.0f);
+            float percentage = progressVal / 100.0f;
 
             //establecemos los stylos de la columna
             Brush backColorBackgroundBrush = new SolidBrush(cellStyle.BackColor);

@@ -46,11 +46,10 @@ namespace EvriRia.Clases.Transmisores
                 catch (Exception ex)
                 {
                     // The innermost exception is reported, and the response stays empty.
-                    Exception ex2 = ex;
-                    while (ex2.InnerException != null) ex2 = ex2.InnerException;
+                    while (ex.InnerException != null) ex = ex.InnerException;
 
-                    TorbeNex.Clases.Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), ex2.ToString(), "");
-                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ServerError, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex2.Message);
+                    TorbeNex.Clases.Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), ex.ToString(), "");
+                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ServerError, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex.Message);
                 }
 
                 EvriRia.Clases.Data.tblArchivos tmpArchivos = new EvriRia.Clases.Data.tblArchivos(TorbeNex.Clases.DB.DBInfo.EvriRiaConnectionString);
@@ -106,11 +105,10 @@ namespace EvriRia.Clases.Transmisores
                 }
                 catch (Exception ex)
                 {
-                    Exception ex2 = ex;
-                    while (ex2.InnerException != null) ex2 = ex2.InnerException;
+                    while (ex.InnerException != null) ex = ex.InnerException;
 
-                    TorbeNex.Clases.Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), ex2.ToString(), "");
-                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ServerError, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex2.Message);
+                    TorbeNex.Clases.Log.Write(System.Reflection.MethodBase.GetCurrentMethod(), ex.ToString(), "");
+                    TorbeNex.Clases.Notifications.Add(TorbeNex.Clases.NotificationType.ServerError, "Error en servidor al enviar el archivo " + tmpArchivo.Nombre_archivo + ". " + ex.Message);
                 }
 
                 // The service's answer counts as accepted when it contains operacion anywhere.
@@ -151,7 +149,7 @@ namespace EvriRia.Clases.Transmisores
             // Malformed XML throws here, before schema validation; its error is the only one listed.
             try
             {
-                doc.LoadXml(document.ToString());
+                doc.LoadXml(document);
             }
             catch (XmlException ex)
             {

@@ -28,10 +28,9 @@ namespace EvriRia.Clases.Transmisores
 
             string tmpResultado = "";
 
-            string base64 = "";
             // The file is read from the out folder; an empty result covers both a missing file and
             // an unreadable one, and nothing is sent.
-            base64 = FileStreams.getBase64ContenidoArchivo(tmpArchivo.Ruta.RutaOut + @"\" + tmpArchivo.Nombre_archivo);
+            string base64 = FileStreams.getBase64ContenidoArchivo(tmpArchivo.Ruta.RutaOut + @"\" + tmpArchivo.Nombre_archivo);
 
             if (string.IsNullOrEmpty(base64))
             {
